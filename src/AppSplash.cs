@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+using System.Threading;
+using TreNotesM;
+
+/// <summary>
+/// Displays and closes the application splash screen.
+/// </summary>
+internal class AppSplash
+{
+	protected static SplashForm mScr = null;
+	protected static Thread mSplashThread = null;
+
+	public AppSplash()
+	{
+	}
+
+
+	/// <summary>
+	/// Runs a message loop for the splash form and blocks until it closes, so call it on its own
+	/// thread.
+	/// </summary>
+	public static void DoDisplay()
+	{
+		mScr = new SplashForm();
+
+		Application.Run(mScr);
+	}
+
+	public static void Close()
+	{
+		if(mScr != null)
+			if(mSplashThread != null)
+			{
+				try
+				{
+					// Close has to run on the thread that owns the form, so it is marshalled
+					// through Invoke.
+					mScr.Invoke(new MethodInvoker(mScr.Close));
+								
+				}
+				catch(Exception)
+				{
+					
+				}
+				finally
+				{
+					mSplashThread = null;
+					mScr = null;
+				}
+			}
+	}
+}
