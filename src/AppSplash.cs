@@ -27,6 +27,17 @@ internal class AppSplash
 		Application.Run(mScr);
 	}
 
+	/// <summary>
+	/// Shows the splash on its own thread until Close is called.
+	/// </summary>
+	public static void Show()
+	{
+		mSplashThread = new Thread(new ThreadStart(DoDisplay));
+		mSplashThread.IsBackground = true;
+		mSplashThread.SetApartmentState(ApartmentState.STA);
+		mSplashThread.Start();
+	}
+
 	public static void Close()
 	{
 		if(mScr != null)

@@ -1,4 +1,3 @@
-using SelmeNex;
 
 namespace TreNotesM
 {

@@ -212,7 +212,7 @@ namespace TreNotesM
             // file.
             if (iRes > 0)
             {
-                DataFile AFile = new DataFile(Filename, mRoot);
+                DataFile AFile = new DataFile(Filename, mAppData.CurFile.NoteType, mRoot);
                 AFile.Save();
             }
 

@@ -33,23 +33,23 @@ namespace TreNotesM
 
             switch (GrpType)
             {
-               case ViewType.ByCategory:
+               case ViewType.CategoryView:
                {
-                  // Category and tag groups are ordered by their key text using the current
+                  // Category and due date groups are ordered by their key text using the current
                   // culture.
                   iRes = String.Compare (Node1.Key, Node2.Key);
                }
                break;
 
-               case ViewType.ByTags:
+               case ViewType.DueDateView:
                {
                   iRes = String.Compare (Node1.Key, Node2.Key);
                }
                break;
 
-               case ViewType.ByPriorities:
+               case ViewType.PriorityView:
                {
-                  // Priority and complexity keys must parse as integers, or Convert throws; a null
+                  // Priority and progress keys must parse as integers, or Convert throws; a null
                   // key converts to 0.
                   int i1 = Convert.ToInt32(Node1.Key);
                   int i2 = Convert.ToInt32(Node2.Key);
@@ -60,7 +60,7 @@ namespace TreNotesM
                }
                break;
 
-               case ViewType.ByComplexity:
+               case ViewType.ProgressView:
                {
                   int i1 = Convert.ToInt32(Node1.Key);
                   int i2 = Convert.ToInt32(Node2.Key);

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Text;
 using System.Drawing;
 
-using SelmeNex;
 
 namespace TreNotesM
 {

@@ -37,7 +37,17 @@ internal class StdColours {
 	Color.FromArgb(0x7E, 0xCA, 0x7E).ToArgb(), Color.FromArgb(0x64, 0x64, 0x64).ToArgb(),
 	Color.FromArgb(0xFA, 0x46, 0x76).ToArgb(), Color.FromArgb(0x00, 0x40, 0x00).ToArgb()};
 
-    public StdColours() {}
+    /// <summary>
+    /// The 'no colour' index: the first entry, automatic colour.
+    /// </summary>
+    public const short _NULL = 0;
+
+    public StdColours() {
+	mStdColours = new ArrayList(StdColourValues.Length);
+	for (short i = 0; i < StdColourValues.Length; i++) {
+	    mStdColours.Add(new FannSoft.FavIconControl.FavIconItem(CreateColourBitmap(StdColourValues[i]), i));
+	}
+    }
 
     public ArrayList StandardColours => mStdColours;
 

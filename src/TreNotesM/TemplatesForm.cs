@@ -228,7 +228,7 @@ namespace TreNotesM
 		private void TemplatesForm_Load(object sender, System.EventArgs e)
 		{
 			// The filter starts on the current file's format, offset by one for "All".
-			FilterBox.SelectedIndex = AppData.CurFile.NoteType + 1;
+			FilterBox.SelectedIndex = (int)AppData.CurFile.NoteType + 1;
 			LoadTemplates(FilterBox.SelectedIndex);
 			if (TplList.Items.Count > 0)
 			{

@@ -272,7 +272,7 @@ namespace TreNotesM {
                     Item = Item_loopVariable;
                     ItemType FType = Item.Type;
                     switch (FType) {
-                        case ItemType.Folder:
+                        case ItemType.ItemFolder:
                             DisplayFolder(Ctrl, Item, ANode, bShowChildren);
                             break;
                         case ItemType.Standard:
@@ -348,7 +348,7 @@ namespace TreNotesM {
                     Item = Item_loopVariable;
                     ItemType FType = Item.Type;
                     switch (FType) {
-                        case ItemType.Folder:
+                        case ItemType.ItemFolder:
                             DisplayFolder(Ctrl, Item, ANode, bShowChildren);
                             break;
                         case ItemType.Standard:
