@@ -10,6 +10,10 @@ internal class AppSplash
 {
 	protected static SplashForm mScr = null;
 	protected static Thread mSplashThread = null;
+	/// <summary>
+	/// Set once the splash form is loaded, so Close can always reach it through Invoke.
+	/// </summary>
+	protected static ManualResetEvent mShown = new ManualResetEvent(false);
 
 	public AppSplash()
 	{
@@ -23,12 +27,13 @@ internal class AppSplash
 	public static void DoDisplay()
 	{
 		mScr = new SplashForm();
+		mScr.Load += delegate { mShown.Set(); };
 
 		Application.Run(mScr);
 	}
 
 	/// <summary>
-	/// Shows the splash on its own thread until Close is called.
+	/// Shows the splash on its own thread until Close is called. Returns once the form is loaded.
 	/// </summary>
 	public static void Show()
 	{
@@ -36,6 +41,7 @@ internal class AppSplash
 		mSplashThread.IsBackground = true;
 		mSplashThread.SetApartmentState(ApartmentState.STA);
 		mSplashThread.Start();
+		mShown.WaitOne();
 	}
 
 	public static void Close()

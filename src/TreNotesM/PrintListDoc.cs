@@ -26,6 +26,7 @@ namespace TreNotesM
 		protected IEnumerator OpenLinkIter;
 		protected int CharBegin;
 		protected float NoteLeft;
+		protected bool CurrentPending;
 				
 		public PrintListDoc(CommonData AppDataIn, RichTextBox RtfBox, UltraTreeNode FirstItem)
 		{		
@@ -94,6 +95,160 @@ namespace TreNotesM
 			/// Text indentation
 			SizeF Size = g.MeasureString(Text, PrFont, (int)DrawPoint.Width, DrawFormat);
 			return Size.Height;
+		}
+
+		/// <summary>
+		/// Prints the items from Root down, each on its own line indented by its level, with its
+		/// links and note as the printing options ask. A page that fills up leaves the stacks,
+		/// OpenLinkIter and CharBegin where it stopped, and the next page carries on from there.
+		/// </summary>
+		protected override void OnPrintPageBody(PrintPageEventArgs e)
+		{
+			Graphics g = e.Graphics;
+			PrintOptions Options = AppData.AppConf.PrintingOptions;
+			float Indent = SystemInformation.SmallIconSize.Width + 2;
+			float LineHeight = Math.Max(PrFont.GetHeight(g), SystemInformation.SmallIconSize.Height);
+			StdItem AStdItem;
+
+			TopPos = e.MarginBounds.Top;
+			// The first page starts with a level that holds only Root's item.
+			if (Levels.Count == 0)
+			{
+				LeftPos = e.MarginBounds.Left;
+				CharBegin = 0;
+				CurrentPending = false;
+				Levels.Push(new object[] { Root.Tag }.GetEnumerator());
+			}
+
+			while (Levels.Count > 0)
+			{
+				IEnumerator Iter = (IEnumerator)Levels.Peek();
+				// OpenLinkIter is null between items. It stays set, used up or not, until the
+				// item's links and note are printed.
+				if (OpenLinkIter == null)
+				{
+					// CurrentPending marks an item (or link) moved to but left for the next page.
+					if (!CurrentPending && !Iter.MoveNext())
+					{
+						Levels.Pop();
+						if (LeftLocs.Count > 0)
+							LeftPos = (float)LeftLocs.Pop();
+						continue;
+					}
+					if (TopPos + LineHeight > e.MarginBounds.Bottom)
+					{
+						CurrentPending = true;
+						e.HasMorePages = true;
+						return;
+					}
+					CurrentPending = false;
+					TopPos += PrintItem((BasicItem)Iter.Current, g, e);
+
+					AStdItem = Iter.Current as StdItem;
+					if (Options.IncludeLinks && AStdItem != null)
+						OpenLinkIter = AStdItem.GetLinkEnumerator();
+					else
+						OpenLinkIter = new object[0].GetEnumerator();
+				}
+				BasicItem AItem = (BasicItem)Iter.Current;
+				AStdItem = AItem as StdItem;
+
+				// Links, each on its own line below the item, at the note's indent.
+				while (CurrentPending || OpenLinkIter.MoveNext())
+				{
+					StdItem Target = OpenLinkIter.Current as StdItem;
+					if (Target != null && Target.IsDeleted())
+						continue;
+					if (TopPos + LineHeight > e.MarginBounds.Bottom)
+					{
+						CurrentPending = true;
+						e.HasMorePages = true;
+						return;
+					}
+					CurrentPending = false;
+					float ItemLeft = LeftPos;
+					LeftPos = NoteLeft;
+					TopPos += Math.Max(PrintLink(OpenLinkIter.Current, g, e), LineHeight);
+					LeftPos = ItemLeft;
+				}
+
+				// The note is loaded into Ctrl when it starts and printed from CharBegin on.
+				if (Options.IncludeNotes && AStdItem != null && AStdItem.GetNoteSize() > 0)
+				{
+					if (CharBegin == 0)
+					{
+						Ctrl.LoadFile(AppData.CurFile.ConvertNoteForEdit(AStdItem.GetNote()),
+							(AppData.CurFile.NoteType == NoteTypes.PlainText) ? RichTextBoxStreamType.UnicodePlainText : RichTextBoxStreamType.RichText);
+					}
+					Rectangle rc = new Rectangle((int)NoteLeft, (int)TopPos,
+						e.MarginBounds.Right - (int)NoteLeft, e.MarginBounds.Bottom - (int)TopPos);
+					CharBegin = RichTextHelpers.FormatRange(Ctrl, false, ref rc, e, CharBegin, Ctrl.TextLength);
+					TopPos += rc.Height;
+					if (CharBegin < Ctrl.TextLength)
+					{
+						e.HasMorePages = true;
+						return;
+					}
+					CharBegin = 0;
+				}
+				OpenLinkIter = null;
+
+				// Root's children are always printed, the deeper ones with PrintAllChild.
+				if (AItem.Count > 0 && (AItem == Root.Tag || Options.PrintAllChild))
+				{
+					LeftLocs.Push(LeftPos);
+					LeftPos += Indent;
+					Levels.Push(AItem.GetEnumerator());
+				}
+			}
+			e.HasMorePages = false;
+		}
+
+		/// <summary>
+		/// Draws an item's line at LeftPos and TopPos: its icon when asked for, then its name,
+		/// struck out when done. Sets NoteLeft to where the name starts and returns the height.
+		/// </summary>
+		protected float PrintItem(BasicItem AItem, Graphics g, PrintPageEventArgs e)
+		{
+			StdItem AStdItem = AItem as StdItem;
+			float TextLeft = LeftPos;
+			float Height = PrFont.GetHeight(g);
+			StringFormat DrawFormat = new StringFormat();
+
+			DrawFormat.Alignment = StringAlignment.Near;
+			DrawFormat.LineAlignment = StringAlignment.Near;
+
+			if (AppData.AppConf.PrintingOptions.ShowIcon)
+			{
+				// A folder shows its node's first image, or the application icon when it has
+				// no node image of its own.
+				Bitmap Icon;
+				bool bOwnIcon = true;
+				if (AStdItem != null)
+					Icon = AppData.Icons.GetSmallIcon(Convert.ToString(AStdItem.Icon), AStdItem.HasLinks());
+				else if (AItem == Root.Tag && Root.LeftImages.Count > 0)
+				{
+					Icon = (Bitmap)Root.LeftImages[0];
+					bOwnIcon = false;
+				}
+				else
+					Icon = AppData.Icons.GetAppIcon();
+
+				g.DrawImage(Icon, LeftPos, TopPos);
+				TextLeft += Icon.Size.Width + 2;
+				Height = Math.Max(Height, Icon.Size.Height);
+				if (bOwnIcon)
+					Icon.Dispose();
+			}
+
+			Font ItemFont = (AStdItem != null && AStdItem.Progress == 100) ? PrStrikeFont : PrFont;
+			RectangleF DrawPoint = new RectangleF(TextLeft, TopPos,
+				e.MarginBounds.Right - TextLeft, e.MarginBounds.Bottom - TopPos);
+			g.DrawString(AItem.Name, ItemFont, Brushes.Black, DrawPoint, DrawFormat);
+			SizeF Size = g.MeasureString(AItem.Name, ItemFont, (int)DrawPoint.Width, DrawFormat);
+
+			NoteLeft = TextLeft;
+			return Math.Max(Height, Size.Height);
 		}
 
 		protected override void OnBeginPrint(PrintEventArgs e)

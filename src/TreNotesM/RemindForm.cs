@@ -119,7 +119,7 @@ namespace TreNotesM
 		
 		CommonData AppData;
 
-		System.Windows.Forms.IContainer components;
+		System.ComponentModel.IContainer components;
 		System.Windows.Forms.ListView ItemList;
 		UltraButton SetAllBtn;
 		UltraButton OpenBtn;

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using System.IO;
@@ -123,6 +124,70 @@ namespace TreNotesM {
 		private void TplNoteForm_Activated(object sender, EventArgs e)
 		{
 			UpdateUI();
+		}
+
+		/// <summary>
+		/// Runs the tool of this key on NoteBox. Bold, Italic and Underline toggle that style of
+		/// the selection, which has no single font (SelectionFont is null) when it mixes fonts.
+		/// </summary>
+		private void OnToolClick(string key)
+		{
+			switch (key)
+			{
+				case "Cut":
+					NoteBox.Cut();
+					break;
+				case "Copy":
+					NoteBox.Copy();
+					break;
+				case "Paste":
+					NoteBox.Paste();
+					break;
+				case "Undo":
+					NoteBox.Undo();
+					break;
+				case "Bold":
+					if (NoteBox.SelectionFont != null)
+						NoteBox.SelectionFont = new Font(NoteBox.SelectionFont, NoteBox.SelectionFont.Style ^ FontStyle.Bold);
+					break;
+				case "Italic":
+					if (NoteBox.SelectionFont != null)
+						NoteBox.SelectionFont = new Font(NoteBox.SelectionFont, NoteBox.SelectionFont.Style ^ FontStyle.Italic);
+					break;
+				case "Underline":
+					if (NoteBox.SelectionFont != null)
+						NoteBox.SelectionFont = new Font(NoteBox.SelectionFont, NoteBox.SelectionFont.Style ^ FontStyle.Underline);
+					break;
+			}
+			this.UpdateUI();
+		}
+
+		/// <summary>
+		/// Sets the tools' enabled and checked states from NoteBox. Setting a state tool's Checked
+		/// raises ToolClick, so bNoToolClick is set meanwhile to keep that from running the tool.
+		/// </summary>
+		private void UpdateUI()
+		{
+			bNoToolClick = true;
+			try
+			{
+				bool bSelected = NoteBox.SelectionLength > 0;
+				BarMgr.Tools["Cut"].Enabled = bSelected;
+				BarMgr.Tools["Copy"].Enabled = bSelected;
+				BarMgr.Tools["Paste"].Enabled = NoteBox.CanPaste(DataFormats.GetFormat(DataFormats.Text));
+				BarMgr.Tools["Undo"].Enabled = NoteBox.CanUndo;
+				if (NoteBox.SelectionFont != null)
+				{
+					FontStyle Style = NoteBox.SelectionFont.Style;
+					((StateButtonTool)BarMgr.Tools["Bold"]).Checked = (Style & FontStyle.Bold) != 0;
+					((StateButtonTool)BarMgr.Tools["Italic"]).Checked = (Style & FontStyle.Italic) != 0;
+					((StateButtonTool)BarMgr.Tools["Underline"]).Checked = (Style & FontStyle.Underline) != 0;
+				}
+			}
+			finally
+			{
+				bNoToolClick = false;
+			}
 		}
 
 	}
