@@ -15,6 +15,12 @@ internal class AppExcept
 	//**************************************************************************
 
 	private string mLogName;
+
+	//**************************************************************************
+	/// The folder the log is kept in: the root of the system drive
+	//**************************************************************************
+
+	private static readonly string LogFolder = Path.GetPathRoot(Path.GetTempPath());
 	
 	//*************************************************************************************************
 	/// Function determines the version of the current assembly
@@ -48,7 +54,7 @@ internal class AppExcept
         {
             // Each start deletes the previous log, so only errors from this run are kept; any
             // failure here is ignored.
-            File.Delete("c:\\"+LogName);
+            File.Delete(LogFolder + LogName);
         }
         catch(Exception){}       
 	}
@@ -87,10 +93,10 @@ internal class AppExcept
 		try
 		{
 			StringBuilder ErrMsg = new StringBuilder();
-			ErrMsg.AppendFormat("A fatal error has occurred. Please email c:\\{0} to support@notes-vendor.example. Error details:\n\n", mLogName);
+			ErrMsg.AppendFormat("A fatal error has occurred. Please email {0}{1} to support@notes-vendor.example. Error details:\n\n", LogFolder, mLogName);
 			ErrMsg.AppendFormat("{0}",Msg.ToString());
 			
-			StreamWriter tw = new StreamWriter(new FileStream("c:\\" + mLogName,FileMode.Append));
+			StreamWriter tw = new StreamWriter(new FileStream(LogFolder + mLogName,FileMode.Append));
 
 		    try
 		    {

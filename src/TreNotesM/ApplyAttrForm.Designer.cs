@@ -304,7 +304,7 @@ namespace TreNotesM
 			// 
 			this.ColourList.AutoScroll = true;
 			this.ColourList.Name = "ColourList";
-			this.ColourList.Size = new System.Drawing.Size(200, 180);
+			this.ColourList.Size = new System.Drawing.Size(200, 120);
 			this.ColourList.IconSelected += new System.EventHandler(this.ColourList_IconSelected);
 			// 
 			// ApplyAttrForm

@@ -531,7 +531,7 @@ namespace TreNotesM {
 			this.IconList.Name = "IconList";
 			this.IconList.Size = new System.Drawing.Size(400, 252);
 			this.IconList.TabIndex = 1;
-			this.IconList.View = System.Windows.Forms.View.SmallIcon;
+			this.IconList.View = System.Windows.Forms.View.List;
 			// 
 			// OKBtn
 			// 
@@ -572,7 +572,7 @@ namespace TreNotesM {
 			// 
 			this.ColourList.AutoScroll = true;
 			this.ColourList.Name = "ColourList";
-			this.ColourList.Size = new System.Drawing.Size(200, 180);
+			this.ColourList.Size = new System.Drawing.Size(200, 120);
 			this.ColourList.IconSelected += new System.EventHandler(this.ColourList_IconSelected);
 			// 
 			// OptionForm
