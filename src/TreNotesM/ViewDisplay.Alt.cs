@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 
@@ -29,33 +28,9 @@ namespace TreNotesM {
                 ((Image) OldImage).Dispose();
             }
             ANode.LeftImages.Clear();
-            switch (mForSelection) {
-                case DisplayModes.Standard:
-                    // The status image comes first, at LeftImages[0], where UpdateStatusDisplay
-                    // replaces it.
-                    if (AItem.StatusType == (int) ItemStatusType.ProgressBar) {
-                        ProgressBmp Gen = new ProgressBmp(AppData.Icons.GetProgressIcon(AItem.AutoStatus), AItem.Progress, AppData.AppConf);
-                        Gen.Generate();
-                        ANode.LeftImages.Add(Gen.ProgressBitmap);
-                    }
-                    if (AItem.StatusType == (int) ItemStatusType.CheckBox && AItem.AutoStatus == true) {
-                        ANode.LeftImages.Add(AppData.Icons.GetAutoCheckBox(AItem.Progress));
-                    }
-                    if (AItem.StatusType == (int) ItemStatusType.CheckBox && AItem.AutoStatus == false) {
-                        ANode.Override.NodeStyle = NodeStyle.CheckBox;
-                        ANode.CheckedState = (AItem.Progress == 100) ? CheckState.Checked : CheckState.Unchecked;
-                    }
-                    else {
-                        ANode.Override.NodeStyle = NodeStyle.Default;
-                    }
-                    break;
-                case DisplayModes.CheckSelection:
-                    ANode.Override.NodeStyle = NodeStyle.CheckBox;
-                    break;
-                case DisplayModes.ItemSelection:
-                    ANode.Override.NodeStyle = NodeStyle.Standard;
-                    break;
-            }
+            // The status image comes first, at LeftImages[0], where UpdateStatusDisplay replaces it.
+            ANode.Override.NodeStyle = NodeStyle.Default;
+            DisplayStatus(ANode, AItem);
             if (AItem.ShowIcon) {
                 ANode.LeftImages.Add(AppData.Icons.GetSmallIcon(System.Convert.ToString(AItem.Icon), AItem.HasLinks()));
             }
@@ -69,30 +44,9 @@ namespace TreNotesM {
                 ANode.RightImages.Add(DueGen.Generate(Ctrl.RightImagesSize, AItem.DueDate));
             }
 
-            bool bRet = true;
-            if (mForSelection == DisplayModes.Standard) {
-                // Removes the node when the item is filtered out, applies italic, strikeout and
-                // colours, and refreshes the parents' statistics.
-                bRet = UpdateStatusDisplay(Ctrl, ANode);
-            }
-            else {
-                // The selection modes show every item, with no status image to refresh.
-                ANode.Override.ResetNodeAppearance();
-                if (AItem.Italic) {
-                    ANode.Override.NodeAppearance.FontData.Italic = DefaultableBoolean.True;
-                }
-                if (AItem.Progress == 100 && !AppData.AppConf.UseNormFont) {
-                    ANode.Override.NodeAppearance.FontData.Strikeout = DefaultableBoolean.True;
-                }
-                if (AItem.Colour != 0) {
-                    ANode.Override.NodeAppearance.ForeColor = Color.FromArgb(StdColours.StdColourValues[AItem.Colour]);
-                    ANode.Override.SelectedNodeAppearance.BackColor = ANode.Override.NodeAppearance.ForeColor;
-                    ANode.Override.SelectedNodeAppearance.ForeColor = ColourHelper.ContrastColour(ANode.Override.NodeAppearance.ForeColor);
-                }
-                if (AItem.Progress == 100 && AppData.AppConf.UseGrayColour) {
-                    ANode.Override.NodeAppearance.ForeColor = SystemColors.GrayText;
-                }
-            }
+            // Removes the node when the item is filtered out, applies italic, strikeout and colours,
+            // and refreshes the parents' statistics.
+            bool bRet = UpdateStatusDisplay(Ctrl, ANode);
 
             // Check for winding labels, as the new text may be wider than the tree.
             if (bRet && Ctrl.Indent * ANode.Level + ANode.Bounds.Width > Ctrl.ClientRectangle.Width) {

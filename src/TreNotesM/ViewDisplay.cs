@@ -174,27 +174,7 @@ namespace TreNotesM {
             }
             switch (mForSelection) {
                 case DisplayModes.Standard:
-                    if (AStdItem.StatusType == (int) ItemStatusType.ProgressBar) {
-                        ProgressBmp Gen = new ProgressBmp(AppData.Icons.GetProgressIcon(AStdItem.AutoStatus), AStdItem.Progress, AppData.AppConf);
-                        Gen.Generate();
-                        // Status images are added before the icon, so the status image stays at
-                        // LeftImages[0], where UpdateStatusDisplay expects it.
-                        ANode.LeftImages.Add(Gen.ProgressBitmap);
-                    }
-                    if (AStdItem.StatusType == (int) ItemStatusType.CheckBox && AStdItem.AutoStatus == true) {
-                        ANode.LeftImages.Add(AppData.Icons.GetAutoCheckBox(AStdItem.Progress));
-                    }
-                    // A manual checkbox uses the tree's own checkbox style, which the user can
-                    // toggle. An automatic one is only a bitmap that follows progress.
-                    if (AStdItem.StatusType == (int) ItemStatusType.CheckBox && AStdItem.AutoStatus == false) {
-                        ANode.Override.NodeStyle = NodeStyle.CheckBox;
-                        if (AStdItem.Progress == 100) {
-                            ANode.CheckedState = CheckState.Checked;
-                        }
-                        else {
-                            ANode.CheckedState = CheckState.Unchecked;
-                        }
-                    }
+                    DisplayStatus(ANode, AStdItem);
                     break;
                 case DisplayModes.CheckSelection:
                     ANode.Override.NodeStyle = NodeStyle.CheckBox;
@@ -295,6 +275,32 @@ namespace TreNotesM {
                 ANode.Expanded = AStdItem.Expanded;
             }
             return ANode;
+        }
+        /// <summary>
+        /// Gives a node the status image or check box of its item in the standard display.
+        /// </summary>
+        protected void DisplayStatus(UltraTreeNode ANode, StdItem AStdItem) {
+            if (AStdItem.StatusType == (int) ItemStatusType.ProgressBar) {
+                ProgressBmp Gen = new ProgressBmp(AppData.Icons.GetProgressIcon(AStdItem.AutoStatus), AStdItem.Progress, AppData.AppConf);
+                Gen.Generate();
+                // Status images are added before the icon, so the status image stays at
+                // LeftImages[0], where UpdateStatusDisplay expects it.
+                ANode.LeftImages.Add(Gen.ProgressBitmap);
+            }
+            if (AStdItem.StatusType == (int) ItemStatusType.CheckBox && AStdItem.AutoStatus == true) {
+                ANode.LeftImages.Add(AppData.Icons.GetAutoCheckBox(AStdItem.Progress));
+            }
+            // A manual checkbox uses the tree's own checkbox style, which the user can
+            // toggle. An automatic one is only a bitmap that follows progress.
+            if (AStdItem.StatusType == (int) ItemStatusType.CheckBox && AStdItem.AutoStatus == false) {
+                ANode.Override.NodeStyle = NodeStyle.CheckBox;
+                if (AStdItem.Progress == 100) {
+                    ANode.CheckedState = CheckState.Checked;
+                }
+                else {
+                    ANode.CheckedState = CheckState.Unchecked;
+                }
+            }
         }
         protected UltraTreeNode DisplayFolder(UltraTree Ctrl, BasicItem AFolder, UltraTreeNode Parent, Boolean bShowChildren) {
             UltraTreeNode ANode = new UltraTreeNode(System.Convert.ToString(AFolder.GetHashCode()), AFolder.Name);
