@@ -426,11 +426,10 @@ namespace TreNotesM
 		}
 
 		/// <summary>
-		/// Gives the selected item a new name; group nodes, and an empty name, keep the old one.
+		/// Gives a node's item a new name; group nodes, and an empty name, keep the old one.
 		/// </summary>
-		internal void RenameSelected(string NewName)
+		internal void RenameNode(UltraTreeNode Node, string NewName)
 		{
-			UltraTreeNode Node = TreeHelp.GetSelectedNode();
 			BasicItem AItem = (BasicItem)Node.Tag;
 			if (AItem.Type == ItemType.ViewFolder || NewName == null || NewName.Length == 0)
 			{
@@ -758,7 +757,7 @@ namespace TreNotesM
 
 		private void ItemTree_AfterLabelEdit(object sender, Infragistics.Win.UltraWinTree.NodeEventArgs e)
 		{
-			RenameSelected(e.TreeNode.Text);
+			RenameNode(e.TreeNode, e.TreeNode.Text);
 		}
 
 		private void ItemTree_AfterCheck(object sender, Infragistics.Win.UltraWinTree.NodeEventArgs e)

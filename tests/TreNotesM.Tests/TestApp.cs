@@ -19,9 +19,15 @@ static class TestApp
 
 	static TestApp()
 	{
-		// ItemIcons reads its files from Application.StartupPath, the test host's folder here.
+		// ItemIcons reads its files from Application.StartupPath, the test host's folder here; a copy
+		// is only rewritten when it differs, since another run may have the library loaded.
 		foreach (string Name in new[] { "TreNotesIcon.dll", "TreNotesIcon.grp" })
-			File.Copy(Path.Combine(OutDir, Name), Path.Combine(Application.StartupPath, Name), true);
+		{
+			byte[] Data = File.ReadAllBytes(Path.Combine(OutDir, Name));
+			string Target = Path.Combine(Application.StartupPath, Name);
+			if (!File.Exists(Target) || !File.ReadAllBytes(Target).SequenceEqual(Data))
+				File.WriteAllBytes(Target, Data);
+		}
 		// Each run keeps its files in a folder named by its process id; folders of ended runs go.
 		Directory.CreateDirectory(TempDir);
 		foreach (string Dir in Directory.GetDirectories(TempRoot))
