@@ -34,7 +34,7 @@ class RtfConverter : IDisposable
 
     public string StreamToText(MemoryStream MemSt, RichTextBoxStreamType NoteType)
     {
-        Ctrl.LoadFile(MemSt, NoteType);
+        TreNotesM.RichTextHelpers.LoadNote(Ctrl, MemSt, NoteType);
         return Ctrl.Text;
     }
 

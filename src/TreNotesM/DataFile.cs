@@ -171,8 +171,8 @@ namespace TreNotesM
 		}
 
 		/// <summary>
-		/// Gives a stored note as a stream for RichTextBox.LoadFile: plain text notes get the
-		/// byte-order mark the UnicodePlainText reader needs; other notes are handed on unchanged.
+		/// Gives a stored note as a stream to load: plain text notes get the byte-order mark that
+		/// marks them as Unicode; other notes are handed on unchanged.
 		/// </summary>
 		public static MemoryStream ConvertNoteForEdit(NoteTypes NoteType, byte[] Note)
 		{

@@ -13,10 +13,10 @@ namespace TreNotesM
 	/// The main window: the item tree of the open notes file beside the selected item's note,
 	/// with the menus that reach every job.
 	/// </summary>
-	internal partial class MainForm : System.Windows.Forms.Form
+	internal partial class MainForm : System.Windows.Forms.Form, IMessageFilter
 	{
 		/// <summary>
-		/// Windows message sent when the global hot key is pressed.
+		/// Windows message posted to the thread when the global hot key is pressed.
 		/// </summary>
 		private const int WM_HOTKEY = 0x0312;
 		private const int HotKeyID = 1;
@@ -106,6 +106,7 @@ namespace TreNotesM
 		{
 			if( disposing )
 			{
+				Application.RemoveMessageFilter(this);
 				if (components != null) 
 				{
 					components.Dispose();
@@ -333,7 +334,7 @@ namespace TreNotesM
 			bool bInk = AppData.CurFile.NoteType == NoteTypes.RichInk;
 			NotePane.Clear();
 			if (mNoteItem != null && mNoteItem.GetNoteSize() > 0 && !bInk)
-				NotePane.LoadFile(AppData.CurFile.ConvertNoteForEdit(mNoteItem.GetNote()), NoteStreamType());
+				RichTextHelpers.LoadNote(NotePane, AppData.CurFile.ConvertNoteForEdit(mNoteItem.GetNote()), NoteStreamType());
 			NotePane.ReadOnly = (mNoteItem == null) || (bInk && !AppData.InkCtrlLoaded);
 			NotePane.ZoomFactor = Configs.ZoomFactors[AppData.AppConf.NoteZoom] / 100f;
 			NotePane.Modified = false;
@@ -686,11 +687,20 @@ namespace TreNotesM
 			Activate();
 		}
 
+		/// <summary>
+		/// The hot key's message has no window: the thread's message loop hands it here.
+		/// </summary>
+		public bool PreFilterMessage(ref Message m)
+		{
+			if (m.Msg != WM_HOTKEY)
+				return false;
+			RestoreWindow();
+			return true;
+		}
+
 		protected override void WndProc(ref Message m)
 		{
-			if (m.Msg == WM_HOTKEY)
-				RestoreWindow();
-			else if (m.Msg == RegTalk.TalkMsg)
+			if (m.Msg == RegTalk.TalkMsg)
 			{
 				// Another start handed over its file.
 				RegTalk Talk = new RegTalk(@"Software\TreNotes\Talk", "TreNotesTalk");
@@ -712,6 +722,7 @@ namespace TreNotesM
 				Bounds = AppData.AppConf.WinBound;
 			mScheduler.Start();
 			RegisterHotKey();
+			Application.AddMessageFilter(this);
 		}
 
 		private void MainForm_Shown(object sender, System.EventArgs e)

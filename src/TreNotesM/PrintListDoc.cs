@@ -177,7 +177,7 @@ namespace TreNotesM
 				{
 					if (CharBegin == 0)
 					{
-						Ctrl.LoadFile(AppData.CurFile.ConvertNoteForEdit(AStdItem.GetNote()),
+						RichTextHelpers.LoadNote(Ctrl, AppData.CurFile.ConvertNoteForEdit(AStdItem.GetNote()),
 							(AppData.CurFile.NoteType == NoteTypes.PlainText) ? RichTextBoxStreamType.UnicodePlainText : RichTextBoxStreamType.RichText);
 					}
 					Rectangle rc = new Rectangle((int)NoteLeft, (int)TopPos,

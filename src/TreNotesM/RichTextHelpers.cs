@@ -65,5 +65,17 @@ namespace TreNotesM
 				0,
 				0);
 		}
+
+		/// <summary>
+		/// Loads a note stream into the box. Unicode plain text is read as text and set as the
+		/// box's Text, since LoadFile may read it as RTF; other types go through LoadFile.
+		/// </summary>
+		public static void LoadNote(RichTextBox Box, System.IO.Stream Note, RichTextBoxStreamType NoteType)
+		{
+			if (NoteType == RichTextBoxStreamType.UnicodePlainText)
+				Box.Text = new System.IO.StreamReader(Note, System.Text.Encoding.Unicode).ReadToEnd();
+			else
+				Box.LoadFile(Note, NoteType);
+		}
 	}
 }

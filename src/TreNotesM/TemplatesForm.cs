@@ -295,6 +295,7 @@ namespace TreNotesM
 		private void FilterBox_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
 			LoadTemplates(FilterBox.SelectedIndex);
+			TplList_SelectedIndexChanged(TplList, EventArgs.Empty);
 		}
 	}
 }

@@ -84,9 +84,9 @@ namespace TreNotesM {
 			if (Template.GetNoteSize() > 0)
 			{
 				// The text mode was set above while the box was still empty, as the control
-				// requires, so it must stay ahead of LoadFile. An empty note leaves the box blank.
+				// requires, so it must stay ahead of LoadNote. An empty note leaves the box blank.
 				MemoryStream stream = DataFile.ConvertNoteForEdit((NoteTypes)Template.NoteType, Template.GetNote());
-				NoteBox.LoadFile(stream, (Template.NoteType == (short)NoteTypes.PlainText)? 
+				RichTextHelpers.LoadNote(NoteBox, stream, (Template.NoteType == (short)NoteTypes.PlainText)? 
 					RichTextBoxStreamType.UnicodePlainText: RichTextBoxStreamType.RichText);
 			}
 			// Update UI

@@ -108,7 +108,7 @@ public class FormTests
 	}
 
 	[Fact]
-	public void TemplatesFormListsByNoteTypeAddsAndDeletes()
+	public void TemplatesFormListsByNoteTypeAddsFiltersAndDeletes()
 	{
 		CommonData Data = TestApp.NewData(new DataFile(TestApp.TempFile(".tnx"), NoteTypes.RichTextFormat, new FolderItem("Root")));
 		Data.Templates.Templates.Add(new TplItem { TemplateName = "Plain", NoteType = (short)NoteTypes.PlainText });
@@ -126,10 +126,20 @@ public class FormTests
 		Assert.Equal(new[] { "Rich" }, new[] { List.Items[0].Text });
 		Assert.Equal(2, Data.Templates.Templates.Count);
 
-		List.Items[0].Selected = true;
+		// A new filter reloads the list with nothing selected: Modify and Delete wait for a selection.
+		ComboBox Filter = TestApp.Field<ComboBox>(Form, "FilterBox");
+		Filter.SelectedIndex = 0;
+		typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+			.Invoke(Filter, new object[] { System.EventArgs.Empty });
+		Button Edit = TestApp.Field<Button>(Form, "EditBtn"), Del = TestApp.Field<Button>(Form, "DelBtn");
+		Assert.Equal(new[] { "Plain", "Rich" }, new[] { List.Items[0].Text, List.Items[1].Text });
+		Assert.False(Edit.Enabled || Del.Enabled);
+		List.Items[1].Selected = true;
+		Assert.True(Edit.Enabled && Del.Enabled);
 		var Shown = TestApp.AnswerBoxes(() => TestApp.Click(Form, "DelBtn"), DialogResult.Yes);
 		Assert.Single(Shown);
-		Assert.Empty(List.Items);
+		Assert.Equal("Plain", List.Items[0].Text);
+		Assert.Single(List.Items);
 		Assert.Equal("Plain", ((TplItem)Data.Templates.Templates[0]).TemplateName);
 		Assert.Single(Data.Templates.Templates);
 	}

@@ -140,7 +140,7 @@ static class TestApp
 	public static string NoteText(DataFile File, StdItem Item)
 	{
 		using RichTextBox Box = new RichTextBox();
-		Box.LoadFile(File.ConvertNoteForEdit(Item.GetNote()), StreamType(File.NoteType));
+		RichTextHelpers.LoadNote(Box, File.ConvertNoteForEdit(Item.GetNote()), StreamType(File.NoteType));
 		return Box.Text.TrimEnd('\n');
 	}
 

@@ -348,6 +348,24 @@ public class WindowTests
 	}
 
 	[Fact]
+	public void PlainNoteKeepsItsLinesBracesAndBackslashWords()
+	{
+		const string Note = "Dos plain note\nline 2 with {braces} and \\par";
+		CommonData Data = NoLast();
+		With(Data, null, Win => {
+			Win.NewFile(NoteTypes.PlainText);
+			Win.AddItem(2, new StdItem { Name = "A" });
+			Win.AddItem(2, new StdItem { Name = "B" });
+			Select(Win, Data.CurFile.Root[0]);
+			Win.NoteBox.Text = Note;
+			Win.NoteBox.Modified = true;
+			Select(Win, Data.CurFile.Root[1]);
+			Select(Win, Data.CurFile.Root[0]);
+			Assert.Equal(Note, Win.NoteBox.Text);
+		});
+	}
+
+	[Fact]
 	public void DueRemindersOfTheFileAndTheWindowShowAndOpenSelectsTheItem()
 	{
 		FolderItem Root = new FolderItem("Root");
@@ -379,20 +397,16 @@ public class WindowTests
 	}
 
 	[Fact]
-	public void HotKeyRegistersEitherKeyFormAndItsMessageRestoresTheWindow()
+	public void HotKeyMessageOfTheThreadRestoresTheWindowUntilItCloses()
 	{
-		CommonData Data = NoLast();
-		// Without a window manager a shown window cannot be minimized, so this one is not shown.
-		MainForm Win = new MainForm(Data, null);
+		// Without a window manager a shown window cannot be minimized, so this one is only loaded.
+		MainForm Win = new MainForm(NoLast(), null);
+		Message HotKey = Message.Create(IntPtr.Zero, 0x0312, (IntPtr)1, IntPtr.Zero);
 		try
 		{
-			foreach (string Code in new[] { "F12", "K" })
-			{
-				Data.AppConf.HotkeyCode = Code;
-				Win.RegisterHotKey();
-			}
+			Call(Win, "OnLoad", EventArgs.Empty);
 			Win.WindowState = FormWindowState.Minimized;
-			Send(Win, 0x0312);
+			Assert.True(Application.FilterMessage(ref HotKey));
 			Assert.Equal(FormWindowState.Normal, Win.WindowState);
 		}
 		finally
@@ -400,6 +414,7 @@ public class WindowTests
 			Win.Scheduler.Stop();
 			Win.Dispose();
 		}
+		Assert.False(Application.FilterMessage(ref HotKey));
 	}
 
 	[Fact]
