@@ -114,6 +114,8 @@ namespace Infragistics.Win.Misc
 				mDropDown = new ToolStripDropDown();
 				mDropDown.Padding = Padding.Empty;
 				mDropDown.Items.Add(mHost);
+				// The drop-down is a window of its own: it goes with the form that owns it.
+				Owner.FindForm().FormClosed += delegate { Dispose(); };
 			}
 			mOwner = Owner;
 			mDropDown.Show(Owner, new Point(0, Owner.Height));
