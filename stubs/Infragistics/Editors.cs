@@ -178,7 +178,7 @@ namespace Infragistics.Win.UltraWinEditors
 	}
 
 	/// <summary>The editor buttons on one side of an editor.</summary>
-	public class EditorButtonsCollection : IEnumerable
+	public class EditorButtonsCollection
 	{
 		private ArrayList mButtons = new ArrayList();
 
@@ -195,11 +195,6 @@ namespace Infragistics.Win.UltraWinEditors
 		public int Count { get { return mButtons.Count; } }
 
 		public EditorButton this[int Index] { get { return (EditorButton)mButtons[Index]; } }
-
-		public IEnumerator GetEnumerator()
-		{
-			return mButtons.GetEnumerator();
-		}
 	}
 
 	public delegate void EditorButtonEventHandler(object sender, EditorButtonEventArgs e);

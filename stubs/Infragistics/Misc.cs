@@ -85,10 +85,6 @@ namespace Infragistics.Win.Misc
 		/// <summary>Raised after the drop-down shows.</summary>
 		public event EventHandler Opened;
 
-		public UltraPopupControlContainer()
-		{
-		}
-
 		public UltraPopupControlContainer(IContainer container)
 		{
 			container.Add(this);

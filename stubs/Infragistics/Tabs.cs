@@ -57,18 +57,7 @@ namespace Infragistics.Win.UltraWinTabControl
 			mText = text;
 		}
 
-		public string Key { get; set; }
-
-		public string Text
-		{
-			get { return mText; }
-			set
-			{
-				mText = value;
-				if (mTabPage != null)
-					mTabPage.Text = value;
-			}
-		}
+		public string Key { get; }
 
 		/// <summary>The page shown for this tab; setting it titles the page and puts it in the control.</summary>
 		public UltraTabPageControl TabPage
@@ -103,10 +92,6 @@ namespace Infragistics.Win.UltraWinTabControl
 			mTabs.Add(Tab);
 			return Tab;
 		}
-
-		public int Count { get { return mTabs.Count; } }
-
-		public UltraTab this[int Index] { get { return (UltraTab)mTabs[Index]; } }
 
 		/// <summary>The tab of that key, null if none.</summary>
 		public UltraTab this[string Key]

@@ -255,12 +255,6 @@ namespace Infragistics.Win.UltraWinToolbars
 			mRootOf.Refresh();
 		}
 
-		/// <summary>Adds the manager's tool of that key.</summary>
-		public void AddTool(string Key)
-		{
-			mEntries.Add(Key);
-		}
-
 		/// <summary>The tool of that key, null if none.</summary>
 		public ToolBase this[string Key]
 		{
@@ -273,18 +267,13 @@ namespace Infragistics.Win.UltraWinToolbars
 			}
 		}
 
-		public int Count { get { return mEntries.Count; } }
-
 		public IEnumerator GetEnumerator()
 		{
 			ArrayList Tools = new ArrayList();
-			foreach (object Entry in mEntries)
+			foreach (ToolBase Entry in mEntries)
 			{
-				string Key = Entry as string ?? ((ToolBase)Entry).Key;
-				ToolBase Tool = mRootOf == null && Manager != null ? Manager.Tools[Key] : null;
-				Tool = Tool ?? Entry as ToolBase;
-				if (Tool != null)
-					Tools.Add(Tool);
+				ToolBase Tool = mRootOf == null && Manager != null ? Manager.Tools[Entry.Key] : null;
+				Tools.Add(Tool ?? Entry);
 			}
 			return Tools.GetEnumerator();
 		}
@@ -352,8 +341,6 @@ namespace Infragistics.Win.UltraWinToolbars
 				return null;
 			}
 		}
-
-		public int Count { get { return mToolbars.Count; } }
 
 		public IEnumerator GetEnumerator()
 		{

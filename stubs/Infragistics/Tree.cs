@@ -32,7 +32,6 @@ namespace Infragistics.Win.UltraWinTree
 		private Dictionary<FontStyle, Font> mFonts = new Dictionary<FontStyle, Font>();
 
 		public event AfterNodeSelectEventHandler AfterSelect;
-		public event BeforeNodeSelectEventHandler BeforeSelect;
 		public event AfterNodeUpdateEventHandler AfterLabelEdit;
 		public event NodeEventHandler AfterCheck;
 		public event NodeEventHandler AfterExpand;
@@ -74,19 +73,16 @@ namespace Infragistics.Win.UltraWinTree
 		public int Indent
 		{
 			get { return mIndent; }
-			set { mIndent = value; Dirty(); }
 		}
 
 		public Size LeftImagesSize
 		{
 			get { return mLeftImagesSize; }
-			set { mLeftImagesSize = value; Dirty(); }
 		}
 
 		public Size RightImagesSize
 		{
 			get { return mRightImagesSize; }
-			set { mRightImagesSize = value; Dirty(); }
 		}
 
 		public void BeginUpdate()
@@ -133,17 +129,14 @@ namespace Infragistics.Win.UltraWinTree
 			Dirty();
 		}
 
-		/// <summary>Selects Node alone (null clears the selection), raising BeforeSelect and AfterSelect when it changes.</summary>
+		/// <summary>Selects Node alone (null clears the selection), raising AfterSelect when it changes.</summary>
 		internal void SelectNode(UltraTreeNode Node)
 		{
 			if (Node == mSelected) return;
-			BeforeSelectEventArgs Before = new BeforeSelectEventArgs(new SelectedNodesCollection(Node));
-			BeforeSelect?.Invoke(this, Before);
-			if (Before.Cancel) return;
 			mSelected = Node;
 			if (Node != null) mActive = Node;
 			Invalidate();
-			AfterSelect?.Invoke(this, new SelectEventArgs(new SelectedNodesCollection(Node)));
+			AfterSelect?.Invoke(this, new SelectEventArgs());
 		}
 
 		// ---- Layout ----
@@ -153,7 +146,6 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			FontData Data = Node.Override.NodeAppearance.FontData;
 			FontStyle Style = Font.Style;
-			if (Data.Bold != DefaultableBoolean.Default) Style = Data.Bold == DefaultableBoolean.True ? Style | FontStyle.Bold : Style & ~FontStyle.Bold;
 			if (Data.Italic != DefaultableBoolean.Default) Style = Data.Italic == DefaultableBoolean.True ? Style | FontStyle.Italic : Style & ~FontStyle.Italic;
 			if (Data.Strikeout != DefaultableBoolean.Default) Style = Data.Strikeout == DefaultableBoolean.True ? Style | FontStyle.Strikeout : Style & ~FontStyle.Strikeout;
 			return StyledFont(Style);

@@ -2,7 +2,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -12,24 +11,12 @@ namespace Infragistics.Win.UltraWinTree
 	public enum NodeStyle { Default, Standard, CheckBox }
 
 	public delegate void AfterNodeSelectEventHandler(object sender, SelectEventArgs e);
-	public delegate void BeforeNodeSelectEventHandler(object sender, BeforeSelectEventArgs e);
 	public delegate void AfterNodeUpdateEventHandler(object sender, NodeEventArgs e);
 	public delegate void NodeEventHandler(object sender, NodeEventArgs e);
 
-	/// <summary>The selection after it changed.</summary>
+	/// <summary>Tells that the selection changed.</summary>
 	public class SelectEventArgs : EventArgs
 	{
-		private SelectedNodesCollection mNew;
-		public SelectEventArgs(SelectedNodesCollection NewSelections) { mNew = NewSelections; }
-		public SelectedNodesCollection NewSelections { get { return mNew; } }
-	}
-
-	/// <summary>The selection about to be made; Cancel refuses it.</summary>
-	public class BeforeSelectEventArgs : CancelEventArgs
-	{
-		private SelectedNodesCollection mNew;
-		public BeforeSelectEventArgs(SelectedNodesCollection NewSelections) { mNew = NewSelections; }
-		public SelectedNodesCollection NewSelections { get { return mNew; } }
 	}
 
 	/// <summary>The node an event is about.</summary>
@@ -41,7 +28,7 @@ namespace Infragistics.Win.UltraWinTree
 	}
 
 	/// <summary>The selected nodes: the one selected node or none.</summary>
-	public class SelectedNodesCollection : IEnumerable
+	public class SelectedNodesCollection
 	{
 		private UltraTreeNode mNode;
 		internal SelectedNodesCollection(UltraTreeNode Node) { mNode = Node; }
@@ -55,11 +42,6 @@ namespace Infragistics.Win.UltraWinTree
 				if (Index != 0 || mNode == null) throw new ArgumentOutOfRangeException("Index");
 				return mNode;
 			}
-		}
-
-		public IEnumerator GetEnumerator()
-		{
-			return (mNode == null ? new UltraTreeNode[0] : new UltraTreeNode[] { mNode }).GetEnumerator();
 		}
 	}
 
@@ -110,11 +92,6 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			Insert(int.MaxValue, Node);
 			return Node;
-		}
-
-		public UltraTreeNode Add(string Key, string Text)
-		{
-			return Add(new UltraTreeNode(Key, Text));
 		}
 
 		/// <summary>Puts the node at Index (or at the end when Index is past it), taking it out of any collection it is in.</summary>
@@ -265,8 +242,6 @@ namespace Infragistics.Win.UltraWinTree
 		internal Font mMFont;
 		internal int mMWrap = -1;
 
-		public UltraTreeNode() : this(null, null) { }
-
 		public UltraTreeNode(string key, string text)
 		{
 			mKey = key;
@@ -390,8 +365,11 @@ namespace Infragistics.Win.UltraWinTree
 			if (mOwner != null) mOwner.Remove(this);
 		}
 
+		/// <summary>Expands the node's ancestors, then scrolls the node into view.</summary>
 		public void BringIntoView()
 		{
+			for (UltraTreeNode Ancestor = Parent; Ancestor != null; Ancestor = Ancestor.Parent)
+				Ancestor.Expanded = true;
 			UltraTree Tree = Control;
 			if (Tree != null) Tree.ScrollIntoView(this);
 		}

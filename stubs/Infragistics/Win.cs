@@ -10,24 +10,13 @@ namespace Infragistics.Win
 	public enum DefaultableBoolean { Default, True, False }
 
 	/// <summary>Vertical alignment.</summary>
-	public enum VAlign { Default, Top, Middle, Bottom }
+	public enum VAlign { Default, Top }
 
 	/// <summary>Font styles of an appearance, each left to its default until set.</summary>
 	public class FontData
 	{
 		public DefaultableBoolean Italic;
 		public DefaultableBoolean Strikeout;
-		public DefaultableBoolean Bold;
-
-		/// <summary>The base font with the styles that are set here.</summary>
-		public Font Apply(Font Base)
-		{
-			FontStyle Style = Base.Style;
-			if (Bold != DefaultableBoolean.Default) Style = Bold == DefaultableBoolean.True ? Style | FontStyle.Bold : Style & ~FontStyle.Bold;
-			if (Italic != DefaultableBoolean.Default) Style = Italic == DefaultableBoolean.True ? Style | FontStyle.Italic : Style & ~FontStyle.Italic;
-			if (Strikeout != DefaultableBoolean.Default) Style = Strikeout == DefaultableBoolean.True ? Style | FontStyle.Strikeout : Style & ~FontStyle.Strikeout;
-			return Style == Base.Style ? Base : new Font(Base, Style);
-		}
 	}
 
 	/// <summary>Colours, font styles and an image; an empty colour means the default.</summary>
@@ -80,11 +69,6 @@ namespace Infragistics.Win
 			mItems.Add(Item);
 			Changed?.Invoke(this, EventArgs.Empty);
 			return Item;
-		}
-
-		public int IndexOf(ValueListItem Item)
-		{
-			return mItems.IndexOf(Item);
 		}
 
 		public IEnumerator GetEnumerator()

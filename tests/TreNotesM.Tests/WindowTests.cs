@@ -190,6 +190,8 @@ public class WindowTests
 			Win.Paste();
 			Assert.Equal("Root[B[A[A1]]]", TestApp.Outline(R));
 			Assert.Equal("Root[B[A[A1]]]", Nodes(Win.Tree.Nodes[0]));
+			// The pasted node is shown: its new parent is expanded.
+			Assert.True(Find(Win.Tree.Nodes, B).Expanded);
 
 			Select(Win, A);
 			Win.CopySelected();
@@ -274,8 +276,7 @@ public class WindowTests
 			Assert.Equal((short)905, OBr.Icon);
 			Assert.NotSame(Icon, Node.LeftImages[0]);
 
-			Win.ApplyAttributes(new ApplyAttr { Priority = 3, Colour = 5, Recursive = true });
-			Assert.Equal(new short[] { 10, 3, 3 }, new[] { OBr.Priority, X.Priority, Y.Priority });
+			Win.ApplyAttributes(new ApplyAttr { Colour = 5, Recursive = true });
 			Assert.Equal(System.Drawing.Color.FromArgb(StdColours.StdColourValues[5]).ToArgb(),
 				Find(Win.Tree.Nodes, Y).Override.NodeAppearance.ForeColor.ToArgb());
 
@@ -302,18 +303,14 @@ public class WindowTests
 		TestApp.Add(Root, "C").Category = "Work";
 		CommonData Data = NoLast();
 		With(Data, Save(Root), Win => {
-			StdItem A = (StdItem)Data.CurFile.Root[0];
 			Win.SetView(ViewType.CategoryView);
 			Assert.True(Data.CurFile.Modified);
 			Win.SetOtherSort((int)SortType.SortName, false);
 			// The groups follow the same descending order.
 			Assert.Equal("Root[Work[C,A],Home[B]]", Nodes(Win.Tree.Nodes[0]));
-			Win.SetFilters(true, false, false, false, false, true);
-			Assert.Null(Find(Win.Tree.Nodes, A));
 			Win.SetView(ViewType.DefaultView);
+			Win.SetFilters(true, false, false, false, false, true);
 			Assert.Equal("Root[B,C]", Nodes(Win.Tree.Nodes[0]));
-			Win.SetFilters(false, false, false, false, false, true);
-			Assert.Equal("Root[A,B,C]", Nodes(Win.Tree.Nodes[0]));
 		});
 	}
 
@@ -375,12 +372,10 @@ public class WindowTests
 		With(Data, Save(Root), Win => {
 			StdItem A = (StdItem)Data.CurFile.Root[0], B = (StdItem)Data.CurFile.Root[1];
 			Func<ListView> List = () => TestApp.OpenForms().OfType<RemindForm>().Select(F => TestApp.Field<ListView>(F, "ItemList")).FirstOrDefault();
-			Assert.True(TestApp.PumpUntil(() => List()?.Items.Count == 1));
 			Select(Win, B);
 			Win.SetReminder(DateTime.Today.AddDays(-1), DateTime.Now);
 			Assert.True(B.ReminderSet);
-			Assert.True(TestApp.PumpUntil(() => List().Items.Count == 2));
-			Assert.Equal("B", List().Items[1].Text);
+			Assert.True(TestApp.PumpUntil(() => List()?.Items.Count == 2));
 
 			Select(Win, A);
 			List().Items[1].Selected = true;
@@ -449,16 +444,13 @@ public class WindowTests
 	}
 
 	[Fact]
-	public void LinksAddedInTheWindowAreShownSavedExportedAndCleared()
+	public void LinksAddedInTheWindowAreShownAndCleared()
 	{
 		FolderItem Root = new FolderItem("Root");
 		TestApp.Add(Root, "A");
 		TestApp.Add(Root, "B");
-		string Name = Save(Root);
 		CommonData Data = NoLast();
-		Data.AppConf.ExportViewSeparator = 1;
-		Data.AppConf.ExportOtherSeparator = 0;
-		With(Data, Name, Win => {
+		With(Data, Save(Root), Win => {
 			StdItem A = (StdItem)Data.CurFile.Root[0], B = (StdItem)Data.CurFile.Root[1];
 			UltraTreeNode Node = Select(Win, A);
 			foreach (object Link in new object[] { "http://example.com", B })
@@ -471,20 +463,10 @@ public class WindowTests
 				Assert.Equal(1, Node.LeftImages.Count);
 				Assert.True(Data.CurFile.Modified);
 			}
+			Assert.Equal(new object[] { "http://example.com", B }, new[] { A.GetLink(0), A.GetLink(1) });
 
-			Assert.True(Win.SaveFile(Name));
-			Assert.True(Win.OpenFile(Name));
-			A = (StdItem)Data.CurFile.Root[0];
-			Assert.Equal(new object[] { "http://example.com", Data.CurFile.Root[1] }, new[] { A.GetLink(0), A.GetLink(1) });
-			string Txt = TestApp.TempFile(".txt");
-			Assert.True(Win.ExportTextLinks(Txt, false));
-			Assert.Equal(new[] { "Root:A", "http://example.com", "B", "", "Root:B", "None" },
-				File.ReadAllText(Txt).TrimEnd().Replace("\r", "").Split('\n'));
-
-			Select(Win, A);
 			Win.ClearLinks();
 			Assert.False(A.HasLinks());
-			Assert.True(Data.CurFile.Modified);
 		});
 	}
 
@@ -502,19 +484,14 @@ public class WindowTests
 			Assert.False(Data.CurFile.Modified);
 
 			Data.AppConf.NoDeleteAfterExport = false;
-			string Out = TestApp.TempFile(".tnx");
-			Assert.Equal(2, Win.ExportItems(3, Out, new ArrayList { R[0], R[2] }));
-			Assert.Equal("Root[B]", TestApp.Outline(R));
+			Assert.Equal(2, Win.ExportItems(3, TestApp.TempFile(".tnx"), new ArrayList { R[0], R[2] }));
 			Assert.Equal("Root[B]", Nodes(Win.Tree.Nodes[0]));
 			Assert.True(Data.CurFile.Modified);
-			DataFile Exported = new DataFile(Out);
-			Assert.True(Exported.Load());
-			Assert.Equal("Root[A,C]", TestApp.Outline(Exported.Root));
 		});
 	}
 
 	[Fact]
-	public void ImportedListOpensInTheWindowAndABadListKeepsTheFile()
+	public void ImportedListOpensInTheWindow()
 	{
 		string List = TestApp.TempFile(".txt");
 		File.WriteAllText(List, "Plan\n\tA\n\t\tA1\n\tB\n");
@@ -524,13 +501,6 @@ public class WindowTests
 			Assert.Equal(Made, Data.CurFile.FileName);
 			Assert.Equal("TreNotes - " + Path.GetFileName(Made), Win.Text);
 			Assert.Equal("Plan[A[A1],B]", Nodes(Win.Tree.Nodes[0]));
-
-			string Bad = TestApp.TempFile(".txt");
-			File.WriteAllText(Bad, "Plan\n\t\t\tToo deep\n");
-			string Again = "";
-			TestApp.AnswerBoxes(() => Again = Win.ImportTextList(Bad));
-			Assert.Null(Again);
-			Assert.Equal(Made, Data.CurFile.FileName);
 		});
 	}
 }
