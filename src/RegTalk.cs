@@ -27,26 +27,39 @@ class RegTalk
         // Waits up to 30 seconds for the named lock shared by every copy; on timeout nothing is
         // written and false is returned.
         if (!mLock.WaitOne(30000, false)) return false;
-        //書き込み
-        RegistryKey OrgKey = Registry.CurrentUser.CreateSubKey(mKeyName);
-        OrgKey.SetValue("RegTalkData", StrData);
-
-        //ロック解除
-        mLock.ReleaseMutex();
+        try
+        {
+            //書き込み
+            RegistryKey OrgKey = Registry.CurrentUser.CreateSubKey(mKeyName);
+            OrgKey.SetValue("RegTalkData", StrData);
+            OrgKey.Close();
+        }
+        finally
+        {
+            //ロック解除
+            mLock.ReleaseMutex();
+        }
         return true;
     }
     public string GetData()
     {
         if (!mLock.WaitOne(30000, false)) return null;
-        //読込み
-        RegistryKey OrgKey = Registry.CurrentUser.CreateSubKey(mKeyName);
-        string StrData = Convert.ToString(OrgKey.GetValue("RegTalkData"));
-        // Reading deletes the value, so each written text is handed over once; a second read
-        // returns an empty string.
-        OrgKey.DeleteValue("RegTalkData", false); //データクリア
-
-        //ロック解除
-        mLock.ReleaseMutex();
+        string StrData;
+        try
+        {
+            //読込み
+            RegistryKey OrgKey = Registry.CurrentUser.CreateSubKey(mKeyName);
+            StrData = Convert.ToString(OrgKey.GetValue("RegTalkData"));
+            // Reading deletes the value, so each written text is handed over once; a second read
+            // returns an empty string.
+            OrgKey.DeleteValue("RegTalkData", false); //データクリア
+            OrgKey.Close();
+        }
+        finally
+        {
+            //ロック解除
+            mLock.ReleaseMutex();
+        }
         return StrData;
     }
     public void Close()

@@ -297,15 +297,15 @@ namespace TreNotesM
 		/// <param name="iIndex"></param>
 		public virtual void CopyTo(Array Arr, int iIndex)
 		{
-			int iInternal = iIndex;
-			if (iIndex < Arr.Length)
+			int iInternal = 0;
+			if (iInternal < Children.Count)
 			{
 				do
 				{
 					Arr.SetValue(this.Children[iInternal], iIndex);
 					++iIndex;
 					++iInternal;
-				} while (iInternal < Arr.Length);
+				} while (iInternal < Children.Count);
 			}
 		}
 

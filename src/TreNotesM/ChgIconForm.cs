@@ -161,11 +161,9 @@ namespace TreNotesM
       {
         do
         {
-          // As long as we have favourites remaining and this icon is
-          // one of the items in the favourites currently in the control,
+          // If this icon is one of the favourites already in the control,
           // skip it.
-          if ((iFavCounter < AppConf.FavouriteIcons.Count)
-            && (Convert.ToInt16(AppConf.FavouriteIcons[iFavCounter]) == aIconOrders[iIconCounter]))
+          if (AppConf.FavouriteIcons.Contains(aIconOrders[iIconCounter]))
           {
             iFavCounter++;
           }

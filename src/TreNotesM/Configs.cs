@@ -513,6 +513,7 @@ namespace TreNotesM
 			mPageInfo.Margins.Top = Convert.ToInt32(AppKey.GetValue("PageMarginTop", mPageInfo.Margins.Top));
 			mPageInfo.Margins.Right = Convert.ToInt32(AppKey.GetValue("PageMarginRight", mPageInfo.Margins.Right));
 			mPageInfo.Margins.Bottom = Convert.ToInt32(AppKey.GetValue("PageMarginBottom", mPageInfo.Margins.Bottom));
+			AppKey.Close();
 		}
 			
 		/// <summary>
@@ -635,6 +636,7 @@ namespace TreNotesM
 			AppKey.SetValue("PageMarginTop", mPageInfo.Margins.Top);
 			AppKey.SetValue("PageMarginRight", mPageInfo.Margins.Right);
 			AppKey.SetValue("PageMarginBottom", mPageInfo.Margins.Bottom);
+			AppKey.Close();
 		}
 
 		/// <summary>
@@ -662,10 +664,11 @@ namespace TreNotesM
 				if (Device.Length == 0)
 				{
 					Partners = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows CE Services\Partners");
-					// Falls back to the first partner; with no partners the index throws and the
-					// empty result is returned.
-					Device = Partners.GetSubKeyNames()[0];
+					// Falls back to the first partner; with no partners the index throws, after the
+					// key is closed, and the empty result is returned.
+					string[] Names = Partners.GetSubKeyNames();
 					Partners.Close();
+					Device = Names[0];
 				}
 
 				// Appends to the base key path, giving Software\Microsoft\Windows CE
@@ -673,6 +676,7 @@ namespace TreNotesM
 				Str.AppendFormat(@"\Partners\{0}\Services\Synchronization", Device);
 				CErvice = Registry.CurrentUser.CreateSubKey(Str.ToString());
 				Result = Convert.ToString(CErvice.GetValue("Briefcase Path"));
+				CErvice.Close();
 			}
 			catch (System.Exception)
 			{

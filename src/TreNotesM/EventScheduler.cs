@@ -144,11 +144,12 @@ namespace TreNotesM
 
             TimeSpan nextVal = nextTime - LastTime;
             // A reminder already past due yields a zero or negative span; 1 ms makes the timer
-            // fire almost at once, since the interval must be positive.
+            // fire almost at once, since the interval must be positive. The timer takes at most
+            // Int32.MaxValue ms (about 24.8 days); a later reminder is looked for again then.
             if (nextVal.TotalMilliseconds <= 0)
                 return 1;
             else
-                return nextVal.TotalMilliseconds;
+                return Math.Min(nextVal.TotalMilliseconds, Int32.MaxValue);
         }
 
 

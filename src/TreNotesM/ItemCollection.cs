@@ -9,6 +9,7 @@ namespace TreNotesM
 	class BasicItemEnumerator : IEnumerator
 	{
 		ArrayList SrcData;		
+		BasicItemCollectionBase SrcOwner;
 		int iIndex;
 		bool bDirty;
 
@@ -22,6 +23,7 @@ namespace TreNotesM
 			iIndex = -1;
 			bDirty = false;
 			SrcData = Src;
+			SrcOwner = SrcCol;
 			SrcCol.OnDataChanged += new BasicItemCollectionBase.OnDataChangedHandleType(this.OnDataChanged);
 		}
 
@@ -47,6 +49,10 @@ namespace TreNotesM
 			bValid = (iIndex < SrcData.Count);
 			iIndex++;
 
+			// At the end the enumerator leaves the collection's event, so finished enumerators
+			// are not kept alive by it; Reset joins it again.
+			if (!(bValid && (iIndex < SrcData.Count)) && SrcOwner != null)
+				SrcOwner.OnDataChanged -= new BasicItemCollectionBase.OnDataChangedHandleType(this.OnDataChanged);
 			return (bValid && (iIndex < SrcData.Count));
 		}
 		
@@ -54,6 +60,11 @@ namespace TreNotesM
 		{
 			bDirty = false;
 			iIndex = -1;
+			if (SrcOwner != null)
+			{
+				SrcOwner.OnDataChanged -= new BasicItemCollectionBase.OnDataChangedHandleType(this.OnDataChanged);
+				SrcOwner.OnDataChanged += new BasicItemCollectionBase.OnDataChangedHandleType(this.OnDataChanged);
+			}
 		}
 
 		object IEnumerator.Current

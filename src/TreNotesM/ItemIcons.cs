@@ -59,6 +59,7 @@ namespace TreNotesM
 				Handle = Graphics.FromImage(Image);
 				Handle.DrawImage(Plus, 0, 0);
 				Handle.Dispose();
+				Plus.Dispose();
 			}
 
 			return Image;
@@ -284,14 +285,12 @@ namespace TreNotesM
 				}
 			}
 			
-			// Favourites are skipped from the default order only when they appear in the same
-			// relative order as IconOrder. For example, favourites [5, 9] against an order of [9,
-			// 5] skip 5 but list 9 a second time.
+			// Favourites are skipped from the default order, in whatever order they are stored.
 			x = 0;
 			z = 0;
 			while (z < IconOrder.Length)
 			{
-				if ((x < AppConf.FavouriteIcons.Count) && (Convert.ToInt16(AppConf.FavouriteIcons[x]) == IconOrder[z]))
+				if (AppConf.FavouriteIcons.Contains(IconOrder[z]))
 				{
 					x++;
 				}

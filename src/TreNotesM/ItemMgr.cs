@@ -182,7 +182,7 @@ namespace TreNotesM
 				{
 					BasicItem PTask = Parent.Parent;
 					UltraTreeNode PNode = ANode.Parent;
-					this.UpdateItem(Disp, Parent, ANode, SelectionModes.UpdateSelection);
+					this.UpdateItem(Disp, Parent, ANode, Mode);
 
 					// Stops when either chain runs out.
 					while (PTask != null && PNode != null)

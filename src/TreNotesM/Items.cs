@@ -64,6 +64,7 @@ internal class TplItem : StdItem {
 	Target.Icon = mIcon;
 	Target.Category = mCategory;
 	Target.TaskTime = mTaskTime;
+	Target.TimeType = mTimeType;
 	Target.Colour = mColour;
 	Target.DueDate = mDueDate;
 	Target.Progress = mProgress;

@@ -336,6 +336,7 @@ namespace TreNotesM {
 						Path.GetFileNameWithoutExtension(Dlg.FileName));
 					this.SoundBox.SelectedItem = Item;
 				}
+				Dlg.Dispose();
 			}
 		}
 

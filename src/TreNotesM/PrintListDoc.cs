@@ -94,6 +94,7 @@ namespace TreNotesM
 
 			/// Text indentation
 			SizeF Size = g.MeasureString(Text, PrFont, (int)DrawPoint.Width, DrawFormat);
+			DrawFormat.Dispose();
 			return Size.Height;
 		}
 

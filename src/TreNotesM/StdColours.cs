@@ -56,7 +56,7 @@ internal class StdColours {
 
 	// Automatic is drawn as white with an "A", not as black.
 	if (ColourVal == ColourAuto) {
-	    FillColour = unchecked((int)0xFFFFFF);
+	    FillColour = unchecked((int)0xFFFFFFFF);
 	} else {
 	    FillColour = ColourVal;
 	}
@@ -102,9 +102,8 @@ internal class StdColours {
 			LineAlignment = StringAlignment.Center
 		    };
 
-		// The window-background colour is used for the "A"; on a default light theme it may barely
-		// show on white.
-		Color Pen = Color.FromKnownColor(KnownColor.Window);
+		// The "A" takes the window-text colour, the colour an item with automatic colour is drawn in.
+		Color Pen = Color.FromKnownColor(KnownColor.WindowText);
 		RectangleF rcTmp = rcFill;
 
 		_FillBrush = new SolidBrush(Pen);
@@ -112,6 +111,8 @@ internal class StdColours {
 		g.DrawString("A", Font, _FillBrush, rcTmp, StrFormat);
 
 		_FillBrush.Dispose();
+		StrFormat.Dispose();
+		Font.Dispose();
 	    }
 	} finally {
 	    g.Dispose();

@@ -96,6 +96,7 @@ namespace TreNotesM
 
 			//StdItem
 			I.mTaskTime = mTaskTime;
+			I.mTimeType = mTimeType;
 			I.mColour = mColour;
 			I.mProgress = mProgress;
 			I.mStatusType = mStatusType;
@@ -526,8 +527,8 @@ namespace TreNotesM
 		/// <returns></returns>
 		public byte[] GetNoteCopy()
 		{
-			// A note size of zero returns null instead of an empty array.
-			if (mNoteSize == 0)
+			// A note size of zero or less returns null instead of an empty array.
+			if (mNoteSize <= 0)
 				return null;
 
 			byte[] NewNote = new byte[ mInkNote.Length ];
@@ -548,8 +549,8 @@ namespace TreNotesM
 			mInkNote = null;
 			mNoteSize = 0;
 
-			// A size of zero clears the note and ignores NoteParm.
-			if (iNewSize == 0)
+			// A size of zero or less clears the note and ignores NoteParm.
+			if (iNewSize <= 0)
 				return true;
 
 			mNoteSize = iNewSize;

@@ -71,7 +71,8 @@ namespace TreNotesM
 		private void NoteBtn_Click(object sender, System.EventArgs e)
 		{
 			// Store the format chosen so far before opening the note editor, so the editor works
-			// with the currently selected format.
+			// with the currently selected format. A cancelled editor puts the old format back.
+			short OldType = mTemplate.NoteType;
 			mTemplate.NoteType = (short) NoteTypeBox.CheckedIndex;
 			if (new TplNoteForm(mTemplate).ShowDialog(this) == DialogResult.OK)
 			{
@@ -81,6 +82,8 @@ namespace TreNotesM
 				// Cancel is turned off after an OK. A new template can still be cancelled.
 				CancelBtn.Enabled = bNew;
 			}
+			else
+				mTemplate.NoteType = OldType;
 		}
 
 		private void TemplateForm_Load(object sender, System.EventArgs e)
@@ -103,6 +106,8 @@ namespace TreNotesM
 				AppRes res = new AppRes();
 				EditErr.SetError(NameBox, res.GetString("NoName"));
 			}
+			else
+				EditErr.SetError(NameBox, "");
 		}
 
 		private void OKBtn_Click(object sender, System.EventArgs e)
@@ -132,6 +137,8 @@ namespace TreNotesM
 			NoteBtn.Enabled = (AppData.InkCtrlLoaded || NoteTypeBox.CheckedIndex != (int) NoteTypes.RichInk);
 			if (!AppData.InkCtrlLoaded && NoteTypeBox.CheckedIndex == (int) NoteTypes.RichInk)
 				FormTip.SetToolTip(NoteTypeBox, "To edit Rich Ink note, please install ActiveSync.");
+			else
+				FormTip.SetToolTip(NoteTypeBox, null);
 		}
 	}
 }

@@ -43,10 +43,18 @@ namespace TreNotesM
                         Doc.WriteStartElement("NOTE");
 
                         // The note text goes in CDATA so RTF markup and angle brackets are written
-                        // without escaping.
-                        Doc.WriteCData(NoteConv.StreamToText(Ms, AppData.CurFile.NoteType == NoteTypes.PlainText
+                        // without escaping. A CDATA section cannot hold "]]>", so the text is split
+                        // after each "]]" into sections that read back as the same text.
+                        string NoteText = NoteConv.StreamToText(Ms, AppData.CurFile.NoteType == NoteTypes.PlainText
                             ? RichTextBoxStreamType.UnicodePlainText
-                            : RichTextBoxStreamType.RichText));
+                            : RichTextBoxStreamType.RichText);
+                        int iSplit;
+                        while ((iSplit = NoteText.IndexOf("]]>")) != -1)
+                        {
+                            Doc.WriteCData(NoteText.Substring(0, iSplit + 2));
+                            NoteText = NoteText.Substring(iSplit + 2);
+                        }
+                        Doc.WriteCData(NoteText);
 
                         Doc.WriteEndElement();
                     }

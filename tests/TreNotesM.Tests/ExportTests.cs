@@ -56,6 +56,8 @@ public class ExportTests
 	public void XmlExportHoldsItemsLinksAndNotes()
 	{
 		CommonData Data = Source(NoteTypes.RichTextFormat);
+		byte[] Closing = TestApp.Note(NoteTypes.RichTextFormat, "x ]]> y");
+		((StdItem)Data.CurFile.Root[1]).SetNote(Closing.Length, Closing);
 		string Name = TestApp.TempFile(".xml");
 		Assert.True(new XmlExport(Data).ToXml(Name, Data.CurFile.Root));
 
@@ -67,7 +69,7 @@ public class ExportTests
 		Assert.Equal("http://a.example", A.SelectSingleNode("LINKS/LINK").InnerText);
 		Assert.Equal("Work", A.SelectSingleNode("CATEGORY").InnerText);
 		Assert.Equal("B", A.SelectSingleNode("SUBITEMS/ITEM[NAME='A1']/LINKS/LINK").InnerText);
-		Assert.NotNull(Doc.SelectSingleNode("/ROOT/ITEM[NAME='B']"));
+		Assert.Equal("x ]]> y", Doc.SelectSingleNode("/ROOT/ITEM[NAME='B']/NOTE").InnerText.Trim());
 	}
 
 	[Fact]

@@ -1,4 +1,6 @@
 using System.Collections;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using FannSoft.FavIconControl;
 using Xunit;
@@ -46,6 +48,10 @@ public class FormTests
 		FavIconList Icons = TestApp.Field<FavIconList>(Form, "FavIconList");
 		Icons.SelectedIndex = Icons.Items.FindIcon(905);
 		TestApp.Field<CheckBox>(Form, "OptRecursive").Checked = false;
+		// The automatic colour is white with a dark "A".
+		Bitmap Auto = TestApp.Field<FavIconList>(Form, "ColourList").Items[0].IconImage;
+		Assert.Equal(Color.White.ToArgb(), Auto.GetPixel(2, 2).ToArgb());
+		Assert.Contains(Enumerable.Range(2, Auto.Width - 4), x => Auto.GetPixel(x, Auto.Height / 2).GetBrightness() < 0.5);
 		TestApp.Click(Form, "OKBtn");
 
 		ApplyAttr Attr = Form.Attributes;
@@ -75,6 +81,8 @@ public class FormTests
 				TestApp.Field<ComboBox>(F, "NameBox").Text = "Party";
 				TestApp.Field<ComboBox>(F, "PriorityBox").SelectedIndex = 2;
 				TestApp.Field<ComboBox>(F, "CateBox").Text = "Fun";
+				TestApp.Field<TextBox>(F, "TaskTimeBox").Text = "3";
+				TestApp.Field<ComboBox>(F, "TimeTypeBox").SelectedIndex = 2;
 				TestApp.Click(F, "OKBtn");
 			}
 			else if (F is TplNoteForm)
@@ -90,6 +98,9 @@ public class FormTests
 		TestApp.Field<TextBox>(Form, "NameBox").Text = "Birthday";
 		TestApp.Click(Form, "OKBtn");
 		Assert.Equal(DialogResult.OK, Form.DialogResult);
+		StdItem Made = new StdItem();
+		Form.Template.ApplyTemplate(Made);
+		Assert.Equal(new object[] { "3", (short)2 }, new object[] { Made.TaskTime, Made.TimeType });
 
 		Data.Templates.Templates.Add(Form.Template);
 		string Name = TestApp.TempFile(".ttp");
@@ -136,6 +147,15 @@ public class FormTests
 		Assert.False(Edit.Enabled || Del.Enabled);
 		List.Items[1].Selected = true;
 		Assert.True(Edit.Enabled && Del.Enabled);
+		// Another format, then the note editor and the template dialog both cancelled: the format stays.
+		TestApp.OnForms(() => TestApp.Click(Form, "EditBtn"), F => {
+			if (F is TplNoteForm) { TestApp.Click(F, "CancelBtn"); return; }
+			if (!(F is TemplateForm)) return;
+			TestApp.Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(F, "NoteTypeBox").CheckedIndex = (int)NoteTypes.PlainText;
+			TestApp.Click(F, "NoteBtn");
+			TestApp.Click(F, "CancelBtn");
+		});
+		Assert.Equal((short)NoteTypes.RichTextFormat, ((TplItem)List.Items[1].Tag).NoteType);
 		var Shown = TestApp.AnswerBoxes(() => TestApp.Click(Form, "DelBtn"), DialogResult.Yes);
 		Assert.Single(Shown);
 		Assert.Equal("Plain", List.Items[0].Text);

@@ -17,7 +17,7 @@ public class ReminderTests
 		StdItem Item = TestApp.Add(Data.CurFile.Root, "Call Bob");
 		DateTime Due = DateTime.Now.AddMinutes(-185);
 		Item[Due] = Due;
-		TestApp.Add(Data.CurFile.Root, "Later")[DateTime.Now.AddDays(2)] = DateTime.Now;
+		TestApp.Add(Data.CurFile.Root, "Later")[DateTime.Now.AddDays(30)] = DateTime.Now;
 		using Form Owner = new Form();
 		Owner.Show();
 		EventScheduler Scheduler = new EventScheduler(Data, Owner);
@@ -36,6 +36,8 @@ public class ReminderTests
 			Assert.False(Item.ReminderSet);
 			Assert.True(Data.CurFile.Modified);
 			Assert.DoesNotContain(Remind, TestApp.OpenForms());
+			// The next reminder is past the timer's longest interval (about 24.8 days).
+			Scheduler.Start();
 		}
 		finally
 		{

@@ -193,6 +193,8 @@ public class WindowTests
 			// The pasted node is shown: its new parent is expanded.
 			Assert.True(Find(Win.Tree.Nodes, B).Expanded);
 
+			A.TaskTime = "3";
+			A.TimeType = 2;
 			Select(Win, A);
 			Win.CopySelected();
 			Select(Win, A[0]);
@@ -205,6 +207,7 @@ public class WindowTests
 			Assert.Equal("Root[B[A[A1]],A[A1]]", TestApp.Outline(R));
 			Assert.Equal("Root[B[A[A1]],A[A1]]", Nodes(Win.Tree.Nodes[0]));
 			Assert.NotSame(A, R[1]);
+			Assert.Equal((short)2, ((StdItem)R[1]).TimeType);
 		});
 	}
 
