@@ -720,13 +720,18 @@ namespace TreNotesM
 		{
 			if (AppData.AppConf.WinBound.Width > 0 && AppData.AppConf.WinBound.Height > 0)
 				Bounds = AppData.AppConf.WinBound;
-			mScheduler.Start();
 			RegisterHotKey();
 			Application.AddMessageFilter(this);
 		}
 
+		/// <summary>
+		/// The scheduler starts here, not in Load: Mono raises Load while it is still creating the
+		/// window, before the window knows its thread, and a reminder due at once would then be
+		/// shown on the timer's thread instead of the window's.
+		/// </summary>
 		private void MainForm_Shown(object sender, System.EventArgs e)
 		{
+			mScheduler.Start();
 			AppSplash.Close();
 			Activate();
 		}
