@@ -145,14 +145,11 @@ namespace TreNotesM
       // Mark where the favourites stop and the standard icons start.
       IconList.FavouriteEndIndex = AppConf.FavouriteIcons.Count;
 
-      int iFavCounter = 0;
       short iIconCounter;
       short[] aIconOrders;
 
       // Create an object and draw the standard icons.
       aIconOrders = Icons.GetIconOrders();
-      // This counts the favourites already matched while the standard icons are walked.
-      iFavCounter = 0;
 
       iIconCounter = 0;
       // With no icon orders, no standard icons are added; the check guards the do-while, which
@@ -161,13 +158,9 @@ namespace TreNotesM
       {
         do
         {
-          // If this icon is one of the favourites already in the control,
-          // skip it.
-          if (AppConf.FavouriteIcons.Contains(aIconOrders[iIconCounter]))
-          {
-            iFavCounter++;
-          }
-          else
+          // An icon that is one of the favourites already in the control
+          // is skipped.
+          if (!AppConf.FavouriteIcons.Contains(aIconOrders[iIconCounter]))
           {
             // Draw this icon from scratch.
             IconList.Items.Add(new FavIconItem(

@@ -51,9 +51,10 @@ namespace TreNotesM
 
 			// At the end the enumerator leaves the collection's event, so finished enumerators
 			// are not kept alive by it; Reset joins it again.
-			if (!(bValid && (iIndex < SrcData.Count)) && SrcOwner != null)
+			bool bMore = (bValid && (iIndex < SrcData.Count));
+			if (!bMore && SrcOwner != null)
 				SrcOwner.OnDataChanged -= new BasicItemCollectionBase.OnDataChangedHandleType(this.OnDataChanged);
-			return (bValid && (iIndex < SrcData.Count));
+			return bMore;
 		}
 		
 		public virtual void Reset()

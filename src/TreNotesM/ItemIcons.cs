@@ -266,7 +266,7 @@ namespace TreNotesM
 			// LoadIconGroups must have succeeded first, since IconOrder is used here.
 			FavIcons = new ArrayList(IconOrder.Length);
 
-			int x, z;
+			int z;
 
 			if (AppConf.FavouriteIcons.Count > 0)
 			{
@@ -286,15 +286,10 @@ namespace TreNotesM
 			}
 			
 			// Favourites are skipped from the default order, in whatever order they are stored.
-			x = 0;
 			z = 0;
 			while (z < IconOrder.Length)
 			{
-				if (AppConf.FavouriteIcons.Contains(IconOrder[z]))
-				{
-					x++;
-				}
-				else
+				if (!AppConf.FavouriteIcons.Contains(IconOrder[z]))
 				{
 					FavIcons.Add(new FannSoft.FavIconControl.FavIconItem(GetSmallIcon(Convert.ToString(IconOrder[z])), IconOrder[z]));
 				}
