@@ -6,7 +6,7 @@ using Xunit;
 namespace TreNotesM.Tests;
 
 /// <summary>
-/// J24 an unhandled error is logged and shown, and the program exits.
+/// An unhandled error is logged and shown, and the program exits.
 /// </summary>
 public class ErrorTests
 {

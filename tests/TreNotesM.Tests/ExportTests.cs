@@ -7,7 +7,7 @@ using Xunit;
 namespace TreNotesM.Tests;
 
 /// <summary>
-/// J15 text, J16 XML and J17 RTF export of names, links and notes.
+/// Text, XML and RTF export of names, links and notes.
 /// </summary>
 public class ExportTests
 {

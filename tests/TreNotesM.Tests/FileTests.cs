@@ -7,7 +7,7 @@ using Xunit;
 namespace TreNotesM.Tests;
 
 /// <summary>
-/// J3 open and save, J14 text import, J18 export to a notes file, J25 links kept in the file.
+/// Open and save, text import, export to a notes file, and links kept in the file.
 /// </summary>
 public class FileTests
 {

@@ -8,7 +8,7 @@ using Xunit;
 namespace TreNotesM.Tests;
 
 /// <summary>
-/// J9 icon choice, J10 attributes for a branch, J11 templates, J12 options.
+/// Icon choice, attributes for a branch, templates and options.
 /// </summary>
 public class FormTests
 {

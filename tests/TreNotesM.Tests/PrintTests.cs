@@ -8,7 +8,7 @@ using Xunit;
 namespace TreNotesM.Tests;
 
 /// <summary>
-/// J19 printing the list and a note.
+/// Printing the list and a note.
 /// </summary>
 public class PrintTests
 {

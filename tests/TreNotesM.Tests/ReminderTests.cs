@@ -6,7 +6,7 @@ using Xunit;
 namespace TreNotesM.Tests;
 
 /// <summary>
-/// J21 reminders: the scheduler shows a due reminder, Dismiss All clears it.
+/// Reminders: the scheduler shows a due reminder, Dismiss All clears it.
 /// </summary>
 public class ReminderTests
 {

@@ -9,7 +9,7 @@ using Xunit;
 namespace TreNotesM.Tests;
 
 /// <summary>
-/// J4 tree display, J13 grouped views, and the J7 sort rules the views use.
+/// Tree display, grouped views, and the sort rules the views use.
 /// </summary>
 public class ViewTests
 {

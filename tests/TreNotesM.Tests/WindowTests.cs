@@ -12,8 +12,8 @@ using Xunit;
 namespace TreNotesM.Tests;
 
 /// <summary>
-/// The main window's jobs through its own methods: J1 start, J2/J3 files, J5-J11 items, J13 views,
-/// J14 import, J18 export, J20 notes, J21 reminders, J22 hot key, J23 hand-over, J25 links.
+/// The main window's jobs through its own methods: start, files, items, views, import, export,
+/// notes, reminders, hot key, hand-over and links.
 /// </summary>
 public class WindowTests
 {
