@@ -10,7 +10,7 @@ namespace TreNotesM
 		/// <summary>
 		/// Number of text export path separators (TextExport.OtherSeps).
 		/// </summary>
-		public const int bh = 6;
+		public const int OtherSepMax = 6;
 
 		/// <summary>
 		/// Number of standard colours (StdColours.StdColourValues).

@@ -22,12 +22,12 @@ namespace TreNotesM
         RtfConverter NoteConv;
 
         /// <summary>
-        /// The array is sized by Module.bh, and the first six slots are filled here.
+        /// The array is sized by Module.OtherSepMax, and the first six slots are filled here.
         /// ExportOtherSeparator indexes into this array, so it must stay within range.
         /// </summary>
         static TextExport()
         {
-            OtherSeps = new String[TreNotesM.Module.bh];
+            OtherSeps = new String[TreNotesM.Module.OtherSepMax];
             OtherSeps[0] = ":";
             OtherSeps[1] = "\\";
             OtherSeps[2] = "/";
