@@ -646,7 +646,7 @@ namespace TreNotesM
 		public static string GetSyncDir()
 		{
 			// Returns an empty string on any failure, because every exception below is swallowed.
-			RegistryKey	CErvice;
+			RegistryKey	CEServices;
 			string Device = String.Empty;
 			StringBuilder Str;
 			RegistryKey Partners;
@@ -657,9 +657,9 @@ namespace TreNotesM
 				Str = new StringBuilder(@"Software\Microsoft\Windows CE Services");
 				// CreateSubKey creates the key if it does not exist, so a missing key reads as an
 				// empty device name rather than failing.
-				CErvice = Registry.CurrentUser.CreateSubKey(Str.ToString());			
-				Device = Convert.ToString(CErvice.GetValue("Last Device"));
-				CErvice.Close();
+				CEServices = Registry.CurrentUser.CreateSubKey(Str.ToString());			
+				Device = Convert.ToString(CEServices.GetValue("Last Device"));
+				CEServices.Close();
 
 				if (Device.Length == 0)
 				{
@@ -674,9 +674,9 @@ namespace TreNotesM
 				// Appends to the base key path, giving Software\Microsoft\Windows CE
 				// Services\Partners\<device>\Services\Synchronization.
 				Str.AppendFormat(@"\Partners\{0}\Services\Synchronization", Device);
-				CErvice = Registry.CurrentUser.CreateSubKey(Str.ToString());
-				Result = Convert.ToString(CErvice.GetValue("Briefcase Path"));
-				CErvice.Close();
+				CEServices = Registry.CurrentUser.CreateSubKey(Str.ToString());
+				Result = Convert.ToString(CEServices.GetValue("Briefcase Path"));
+				CEServices.Close();
 			}
 			catch (System.Exception)
 			{

@@ -46,7 +46,7 @@ namespace TreNotesM
 		public Bitmap GetSmallIcon(string Name, bool bOverlay)
 		{
 			Bitmap Image;
-			Graphics Handle;
+			Graphics g;
 
 			Image = GetSmallIcon(Name);
 
@@ -56,9 +56,9 @@ namespace TreNotesM
 			{
 				Bitmap Plus;
 				Plus = GetSmallIcon("800");
-				Handle = Graphics.FromImage(Image);
-				Handle.DrawImage(Plus, 0, 0);
-				Handle.Dispose();
+				g = Graphics.FromImage(Image);
+				g.DrawImage(Plus, 0, 0);
+				g.Dispose();
 				Plus.Dispose();
 			}
 
