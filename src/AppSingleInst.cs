@@ -83,9 +83,7 @@ public class AppSingleInst
 			
         foreach (Process p in proc) 
         {
-            IntPtr hWnd = new IntPtr(0);
-				
-            if ((hWnd = p.MainWindowHandle) != new IntPtr(0)) 
+            if (p.MainWindowHandle != new IntPtr(0)) 
             {
                 return p.MainWindowHandle;
             }

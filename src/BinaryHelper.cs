@@ -12,7 +12,7 @@ public class BinaryHelper {
 	/// </summary>
 	public static void StoreString(BinaryWriter Writer, string Str) {
 		if (Str == null) {
-			Writer.Write((Int32)0);
+			Writer.Write(0);
 			return;
 		}
 		Int32 len = Str.Length;
@@ -76,9 +76,9 @@ public class BinaryHelper {
 	/// Four Int32 zeros fill the same 16 bytes as eight Int16 fields, so the reader sees month 0.
 	/// </summary>
 	public static void WriteZeroSystemTime(BinaryWriter Writer) {
-		Writer.Write(Convert.ToInt32(0));
-		Writer.Write(Convert.ToInt32(0));
-		Writer.Write(Convert.ToInt32(0));
-		Writer.Write(Convert.ToInt32(0));
+		Writer.Write(0);
+		Writer.Write(0);
+		Writer.Write(0);
+		Writer.Write(0);
 	}
 }

@@ -18,8 +18,7 @@ namespace TreNotesM
 		/// </summary>
 		unsafe public static Boolean Register(Int32 KeyID, Int32 ModKey, Int32 KeyValue)
 		{
-			Int32 *Ptr = null;
-			return (RegisterHotKey(Ptr, KeyID, (UInt32)ModKey, (UInt32)KeyValue) == 1);
+			return (RegisterHotKey(null, KeyID, (UInt32)ModKey, (UInt32)KeyValue) == 1);
 		}
 		
 		/// <summary>
@@ -27,8 +26,7 @@ namespace TreNotesM
 		/// </summary>
 		unsafe public static Boolean Unregister(Int32 KeyID)
 		{
-			Int32 *Ptr = null;
-			return (UnregisterHotKey(Ptr, KeyID) == 1);
+			return (UnregisterHotKey(null, KeyID) == 1);
 		}
 	}
 }

@@ -18,7 +18,7 @@ internal class StdColours {
     /// <summary>
     /// The first entry is ColourAuto, so index 0 always means automatic colour.
     /// </summary>
-    public static int[] StdColourValues = new int[(int)Module.ColourMax] {
+    public static int[] StdColourValues = new int[Module.ColourMax] {
 	ColourAuto, Color.Blue.ToArgb(), Color.Navy.ToArgb(),
 	Color.FromArgb(0x00, 0x80, 0xFF).ToArgb(), Color.FromArgb(0x00, 0x00, 0x40).ToArgb(),
 	Color.Red.ToArgb(), Color.Maroon.ToArgb(), Color.Fuchsia.ToArgb(),
@@ -103,12 +103,11 @@ internal class StdColours {
 		    };
 
 		// The "A" takes the window-text colour, the colour an item with automatic colour is drawn in.
-		Color Pen = Color.FromKnownColor(KnownColor.WindowText);
-		RectangleF rcTmp = rcFill;
+		Color TextColour = Color.FromKnownColor(KnownColor.WindowText);
 
-		_FillBrush = new SolidBrush(Pen);
+		_FillBrush = new SolidBrush(TextColour);
 
-		g.DrawString("A", Font, _FillBrush, rcTmp, StrFormat);
+		g.DrawString("A", Font, _FillBrush, rcFill, StrFormat);
 
 		_FillBrush.Dispose();
 		StrFormat.Dispose();
