@@ -109,12 +109,12 @@ internal class ApplyAttr {
     /// of any other type throws.
     /// </summary>
     public void ApplyBranch(BasicItem Parent) {
-	var _Cont = Parent.GetEnumerator();
+	var ChildEnum = Parent.GetEnumerator();
 
 	// An empty branch does nothing.
-	if (_Cont.MoveNext()) {
+	if (ChildEnum.MoveNext()) {
 	    do {
-		StdItem TreeItem = (StdItem)_Cont.Current;
+		StdItem TreeItem = (StdItem)ChildEnum.Current;
 
 		if ((mFlags & 1) == 1) {
 		    TreeItem.Priority =
@@ -160,7 +160,7 @@ internal class ApplyAttr {
 		if (mRecursive) {
 		    ApplyBranch(TreeItem);
 		}
-	    } while (_Cont.MoveNext());
+	    } while (ChildEnum.MoveNext());
 	}
     }
 }

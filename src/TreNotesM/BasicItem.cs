@@ -51,7 +51,7 @@ namespace TreNotesM
 			// Files of version 500 hold sort key 5 where current code uses 15, so the key is
 			// remapped on load.
 			if ((iVersion == 500) && (mSortKey == 5))
-				mSortKey = 15;
+				mSortKey = DisplaySortKeys.ManualSort;
 		}
 
 		/// <summary>
@@ -66,9 +66,9 @@ namespace TreNotesM
 			mIcon = wIcon;
 			mParent = null;
 			mType = eType;
-			// Sort key 15 is the default for new items; ItemComparer maps any key above 5 to its
+			// Manual sort is the default for new items; ItemComparer maps any key above 5 to its
 			// unsorted branch.
-			mSortKey = 15;
+			mSortKey = DisplaySortKeys.ManualSort;
 			mAscending = true;
 			mDelMark = false;
 			mLevel = 0;
@@ -85,7 +85,7 @@ namespace TreNotesM
 			mIcon = wIcon;
 			mParent = null;
 			mType = eType;
-			mSortKey = 15;
+			mSortKey = DisplaySortKeys.ManualSort;
 			mAscending = true;
 			mDelMark = false;
 			mLevel = 0;
@@ -485,9 +485,7 @@ namespace TreNotesM
 		public virtual BranchStats CalculateStats()
 		{
 			// The base class has no progress to count, so it returns empty statistics.
-			BranchStats myStats;
-			myStats = new BranchStats();
-			return myStats;
+			return new BranchStats();
 		}
 
 		#endregion

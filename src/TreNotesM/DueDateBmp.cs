@@ -20,8 +20,8 @@ namespace TreNotesM {
 				DueDateFont = new Font("Tahoma", 10f);
 				return g.MeasureString("00/000", DueDateFont).ToSize();
 			} finally {
-				if (DueDateFont != null) ((IDisposable)(DueDateFont)).Dispose();
-				((IDisposable)(g)).Dispose();
+				if (DueDateFont != null) DueDateFont.Dispose();
+				g.Dispose();
 			}
 		}
 		/// <summary>
@@ -54,32 +54,31 @@ namespace TreNotesM {
 			Bitmap result = new Bitmap(BmpSize.Width, BmpSize.Height);
 			Graphics grfx = Graphics.FromImage(result);
 			try {
-				Color borderColor = Color.FromArgb(((int)(240)), ((int)(170)), ((int)(0)));
+				Color borderColor = Color.FromArgb(240, 170, 0);
 				Pen borderPen = new Pen(borderColor);
 				// The outline covers one pixel past its size, so the width and height are reduced
 				// by one to keep the border inside the bitmap.
-				grfx.DrawRectangle(borderPen, 0, 0, ((Image)result).Width - 1, ((Image)result).Height - 1);
-				Rectangle bkRect = default(Rectangle);
-				bkRect = new Rectangle(0, 0, ((Image)result).Width, ((Image)result).Height);
+				grfx.DrawRectangle(borderPen, 0, 0, result.Width - 1, result.Height - 1);
+				Rectangle bkRect = new Rectangle(0, 0, result.Width, result.Height);
 				// Shrinks the fill one pixel on each side so the gradient leaves the border
 				// visible.
 				bkRect.Inflate(-1, -1);
-				Color grdStLight = Color.FromArgb(((int)(255)), ((int)(182)), ((int)(36)));
-				Color grdStDark = Color.FromArgb(((int)(255)), ((int)(230)), ((int)(180)));
-				LinearGradientBrush pn = new LinearGradientBrush(bkRect, grdStDark, grdStLight, LinearGradientMode.Vertical);
-				grfx.FillRectangle(pn, bkRect);
+				Color grdStDark = Color.FromArgb(255, 182, 36);
+				Color grdStLight = Color.FromArgb(255, 230, 180);
+				LinearGradientBrush GradBrush = new LinearGradientBrush(bkRect, grdStLight, grdStDark, LinearGradientMode.Vertical);
+				grfx.FillRectangle(GradBrush, bkRect);
 				Font DueDateFont = new Font("Tahoma", 10f);
 				StringFormat sFormat = new StringFormat();
 				sFormat.LineAlignment = StringAlignment.Center;
 				sFormat.Alignment = StringAlignment.Center;
 				SolidBrush aBrush = new SolidBrush(Color.Black);
-				grfx.DrawString(DueDate.ToString(GetDueDateFormat()), DueDateFont, aBrush, ((RectangleF)(bkRect)), sFormat);
+				grfx.DrawString(DueDate.ToString(GetDueDateFormat()), DueDateFont, aBrush, bkRect, sFormat);
 				aBrush.Dispose();
 				DueDateFont.Dispose();
 				borderPen.Dispose();
-				pn.Dispose();
+				GradBrush.Dispose();
 			} finally {
-				((IDisposable)(grfx)).Dispose();
+				grfx.Dispose();
 			}
 			return result;
 		}

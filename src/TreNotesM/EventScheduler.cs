@@ -83,8 +83,7 @@ namespace TreNotesM
                         smPath = Application.StartupPath + @"\" + smPath.Substring(1, smPath.Length - 2) + ".wav";
 
                     // Вывести напоминания
-                    IntPtr intPtrFileName = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(smPath);
-                    IntPtr hString = (System.IntPtr)intPtrFileName;
+                    IntPtr hString = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(smPath);
                     try
                     {
                         // SND_ASYNC returns at once instead of blocking the UI thread while the
@@ -103,8 +102,7 @@ namespace TreNotesM
                     if (RemindDlg == null)
                     {
                         RemindDlg = new RemindForm(AppData);
-                        DateTime st = e.SignalTime;
-                        RemindDlg.LoadEvents (st, aReminders);
+                        RemindDlg.LoadEvents (e.SignalTime, aReminders);
 
                         RemindDlg.Closed += new EventHandler (this.RemindDlgClosed);
                         RemindDlg.ReminderOpen += new RemindForm.ReminderOpenEventHandler (this.DlgReminderOpen);
@@ -113,8 +111,7 @@ namespace TreNotesM
                     }
                     else
                     {
-                        DateTime st = e.SignalTime;
-                        RemindDlg.LoadEvents (st, aReminders);
+                        RemindDlg.LoadEvents (e.SignalTime, aReminders);
                         RemindDlg.Activate ();
                     }
                 }
@@ -122,8 +119,7 @@ namespace TreNotesM
             }
             finally
             {
-                DateTime st = e.SignalTime;
-                mTimer.Interval = SetNextEvent(st);
+                mTimer.Interval = SetNextEvent(e.SignalTime);
                 mTimer.Start();
             }
         }
@@ -258,8 +254,7 @@ namespace TreNotesM
         //----------
         public void Start ()
         {
-            DateTime ctime = DateTime.Now;
-            mTimer.Interval = SetNextEvent(ctime);
+            mTimer.Interval = SetNextEvent(DateTime.Now);
             mTimer.Start();
         }
 

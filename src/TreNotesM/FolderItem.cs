@@ -20,7 +20,7 @@ namespace TreNotesM
 		/// <summary>
 		/// This constructor always uses icon 0.
 		/// </summary>
-		public FolderItem(string ItemName) : base( (short)0, ItemType.ItemFolder, ItemName)
+		public FolderItem(string ItemName) : base( 0, ItemType.ItemFolder, ItemName)
 		{
 		}
 

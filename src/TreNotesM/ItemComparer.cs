@@ -46,12 +46,12 @@ namespace TreNotesM
 			switch (iSort)
 			{
 				// PER NAME, DURH!
-				case 0:
+				case (int)SortType.SortName:
 					iResult = sx.Name.CompareTo(sy.Name);
 					break;
 
 				// PRIORITY
-				case 1:
+				case (int)SortType.SortPriority:
 					if (sx.Priority < sy.Priority)
 						iResult = -1;
 					else if (sx.Priority > sy.Priority)
@@ -61,7 +61,7 @@ namespace TreNotesM
 					break;
 
 				// CATEGORY
-				case 2:
+				case (int)SortType.SortCategory:
 					string cat1, cat2;
 					cat1 = sx.Category;
 					cat2 = sy.Category;
@@ -76,7 +76,7 @@ namespace TreNotesM
 					break;
 
 				// PROGRESS
-				case 3:
+				case (int)SortType.SortProgress:
 					if (sx.Progress < sy.Progress)
 						iResult = -1;
 					else if (sx.Progress > sy.Progress)
@@ -86,12 +86,12 @@ namespace TreNotesM
 					break;
 
 				// DUE DATE
-				case 4:
+				case (int)SortType.SortDueDate:
 					iResult = DateTime.Compare(sx.DueDate, sy.DueDate);
 					break;
 
 				// CREATED DATE
-				case 5:
+				case (int)SortType.SortCreatedDate:
 					iResult = DateTime.Compare(sx.CreatedTime, sy.CreatedTime);
 					break;
 

@@ -40,9 +40,8 @@ namespace TreNotesM
 
 			Color FirstCol = Color.FromArgb(246, 246, 246);
 
-			Rectangle rect = new Rectangle();
 			// The bar is up to 14 pixels wide, e.g. 50 percent gives 7 pixels, and 0 gives no bar.
-			rect = new Rectangle(1,5,(mProgress*14)/100,6);
+			Rectangle rect = new Rectangle(1,5,(mProgress*14)/100,6);
 
 			if(rect.Width >0)
 			{

@@ -67,7 +67,7 @@ namespace TreNotesM
 		{
 			mCreatedTime = DateTime.Now;
 			mDueDate = DateTime.MinValue;
-			mStatusType = 1;
+			mStatusType = (short)ItemStatusType.CheckBox;
 			mPriority = 10;
 			mShowIcon = true;
 			mReminderTime = DateTime.MinValue;
@@ -79,7 +79,7 @@ namespace TreNotesM
 		{
 			mCreatedTime = DateTime.Now;
 			mDueDate = DateTime.MinValue;
-			mStatusType = 1;
+			mStatusType = (short)ItemStatusType.CheckBox;
 			mPriority = 10;
 			mShowIcon = true;
 			mReminderTime = DateTime.MinValue;
@@ -130,15 +130,13 @@ namespace TreNotesM
 			set
 			{
 				// The date, hour and minute are kept; only the seconds carry the flag.
-				DateTime ReminderTime = new DateTime(
+				mReminderTime = new DateTime(
 					mReminderTime.Year,
 					mReminderTime.Month,
 					mReminderTime.Day,
 					mReminderTime.Hour,
 					mReminderTime.Minute,
 					(value == false)? 0 : 1);
-
-				mReminderTime = ReminderTime;
 			}
 		}
 
@@ -165,15 +163,13 @@ namespace TreNotesM
 			{
 				// Date comes from the index and time of day from the value, with seconds set to 1
 				// so the reminder counts as enabled.
-				DateTime ReminderTime = new DateTime(
+				mReminderTime = new DateTime(
 					ADate.Year,
 					ADate.Month,
 					ADate.Day,
 					value.Hour,
 					value.Minute,
 					1);
-
-				mReminderTime = ReminderTime;
 			}
 		}
 

@@ -18,7 +18,7 @@ namespace TreNotesM {
 
             ANode.Key = System.Convert.ToString(AItem.GetHashCode());
             ANode.Text = AItem.Name;
-            if (AppData.CurFile.ShowStat && AItem.Count > 0 && AppData.CurFile.View == 0) {
+            if (AppData.CurFile.ShowStat && AItem.Count > 0 && AppData.CurFile.View == ViewType.DefaultView) {
                 BranchStats stat = AItem.CalculateStats();
                 ANode.Text = AItem.Name + "[" + stat.CountNotStarted + "," + stat.CountInProgress + "," + stat.CountDone + "]";
             }

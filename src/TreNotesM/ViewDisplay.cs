@@ -54,13 +54,12 @@ namespace TreNotesM {
             // Folders and other non-standard items get only the statistics label. They have no
             // status image or font styling to refresh.
             if (FItem.Type != ItemType.Standard) {
-                if (AppData.CurFile.ShowStat && FItem.Count > 0 && AppData.CurFile.View == 0) {
+                if (AppData.CurFile.ShowStat && FItem.Count > 0 && AppData.CurFile.View == ViewType.DefaultView) {
                     BranchStats stat = FItem.CalculateStats();
                     // The label takes the form Name[not started,in progress,done], for example
                     // "Report[2,1,3]". It is shown only in view 0 and only for items that have
                     // children.
-                    string Stats = FItem.Name + "[" + stat.CountNotStarted + "," + stat.CountInProgress + "," + stat.CountDone + "]";
-                    ANode.Text = Stats;
+                    ANode.Text = FItem.Name + "[" + stat.CountNotStarted + "," + stat.CountInProgress + "," + stat.CountDone + "]";
                 }
                 return bRet;
             }
@@ -89,10 +88,9 @@ namespace TreNotesM {
                 // The key is rebuilt from the item's hash code, the same key DisplayStdItem gives
                 // new nodes, so the node can still be found by key after the item changes.
                 ANode.Key = System.Convert.ToString(AItem.GetHashCode());
-                if (AppData.CurFile.ShowStat && FItem.Count > 0 && AppData.CurFile.View == 0) {
+                if (AppData.CurFile.ShowStat && FItem.Count > 0 && AppData.CurFile.View == ViewType.DefaultView) {
                     BranchStats stat = AItem.CalculateStats();
-                    string Stats = AItem.Name + "[" + stat.CountNotStarted + "," + stat.CountInProgress + "," + stat.CountDone + "]";
-                    ANode.Text = Stats;
+                    ANode.Text = AItem.Name + "[" + stat.CountNotStarted + "," + stat.CountInProgress + "," + stat.CountDone + "]";
                 }
 
                 // Appearance is reset before italic, strikeout and colour are applied again, so a
@@ -167,10 +165,9 @@ namespace TreNotesM {
                 return null;
             }
             ANode = new UltraTreeNode(System.Convert.ToString(AStdItem.GetHashCode()), AStdItem.Name);
-            if (AppData.CurFile.ShowStat && AItem.Count > 0 && AppData.CurFile.View == 0) {
+            if (AppData.CurFile.ShowStat && AItem.Count > 0 && AppData.CurFile.View == ViewType.DefaultView) {
                 BranchStats stat = AStdItem.CalculateStats();
-                string Stats = AStdItem.Name + "[" + stat.CountNotStarted + "," + stat.CountInProgress + "," + stat.CountDone + "]";
-                ANode.Text = Stats;
+                ANode.Text = AStdItem.Name + "[" + stat.CountNotStarted + "," + stat.CountInProgress + "," + stat.CountDone + "]";
             }
             switch (mForSelection) {
                 case DisplayModes.Standard:
@@ -238,18 +235,16 @@ namespace TreNotesM {
             if (Ctrl.Indent * ANode.Level + AdjBound.Width > Ctrl.ClientRectangle.Width) {
                 ANode.Override.Multiline = DefaultableBoolean.True;
                 ANode.LeftImagesAlignment = VAlign.Top;
-                int MaxPromo = CalcMaxLabelWidth(Ctrl, ANode);
-                if (MaxPromo < 0) {
-                    MaxPromo = 0;
+                int MaxWidth = CalcMaxLabelWidth(Ctrl, ANode);
+                if (MaxWidth < 0) {
+                    MaxWidth = 0;
                 }
-                ANode.Override.MaxLabelWidth = MaxPromo;
+                ANode.Override.MaxLabelWidth = MaxWidth;
             }
 
             // Display children
             if (bShowChildren) {
-                BasicItem Item;
-                foreach (BasicItem Item_loopVariable in AStdItem) {
-                    Item = Item_loopVariable;
+                foreach (BasicItem Item in AStdItem) {
                     ItemType FType = Item.Type;
                     switch (FType) {
                         case ItemType.ItemFolder:
@@ -314,10 +309,9 @@ namespace TreNotesM {
             }
             ANode.LeftImages.Add(Icon);
 
-            if (AppData.CurFile.ShowStat && AFolder.Count > 0 && AppData.CurFile.View == 0) {
+            if (AppData.CurFile.ShowStat && AFolder.Count > 0 && AppData.CurFile.View == ViewType.DefaultView) {
                 BranchStats stat = AFolder.CalculateStats();
-                string Stats = AFolder.Name + "[" + stat.CountNotStarted + "," + stat.CountInProgress + "," + stat.CountDone + "]";
-                ANode.Text = Stats;
+                ANode.Text = AFolder.Name + "[" + stat.CountNotStarted + "," + stat.CountInProgress + "," + stat.CountDone + "]";
             }
 
             ANode.Tag = AFolder;
@@ -341,17 +335,15 @@ namespace TreNotesM {
             if (AdjBound.Width > Ctrl.ClientRectangle.Width) {
                 ANode.Override.Multiline = DefaultableBoolean.True;
                 ANode.LeftImagesAlignment = VAlign.Top;
-                int MaxPromo = CalcMaxLabelWidth(Ctrl, ANode);
-                if (MaxPromo < 0) {
-                    MaxPromo = 0;
+                int MaxWidth = CalcMaxLabelWidth(Ctrl, ANode);
+                if (MaxWidth < 0) {
+                    MaxWidth = 0;
                 }
-                ANode.Override.MaxLabelWidth = MaxPromo;
+                ANode.Override.MaxLabelWidth = MaxWidth;
             }
             // Display children
             if (bShowChildren) {
-                BasicItem Item;
-                foreach (BasicItem Item_loopVariable in AFolder) {
-                    Item = Item_loopVariable;
+                foreach (BasicItem Item in AFolder) {
                     ItemType FType = Item.Type;
                     switch (FType) {
                         case ItemType.ItemFolder:
@@ -428,18 +420,18 @@ namespace TreNotesM {
                 if (AdjBound.Width > Ctrl.ClientRectangle.Width) {
                     ANode.Override.Multiline = DefaultableBoolean.True;
                     ANode.LeftImagesAlignment = VAlign.Top;
-                    int MaxPromo = CalcMaxLabelWidth(Ctrl, ANode);
-                    if (MaxPromo < 0) {
-                        MaxPromo = 0;
+                    int MaxWidth = CalcMaxLabelWidth(Ctrl, ANode);
+                    if (MaxWidth < 0) {
+                        MaxWidth = 0;
                     }
-                    ANode.Override.MaxLabelWidth = MaxPromo;
+                    ANode.Override.MaxLabelWidth = MaxWidth;
                 }
                 else if (ANode.MultilineResolved) {
-                    int MaxPromo = CalcMaxLabelWidth(Ctrl, ANode);
-                    if (MaxPromo < 0) {
-                        MaxPromo = 0;
+                    int MaxWidth = CalcMaxLabelWidth(Ctrl, ANode);
+                    if (MaxWidth < 0) {
+                        MaxWidth = 0;
                     }
-                    ANode.Override.MaxLabelWidth = MaxPromo;
+                    ANode.Override.MaxLabelWidth = MaxWidth;
                 }
                 if (ANode.HasNodes) {
                     RecalcMultilineNodes(Ctrl, ANode.Nodes.GetEnumerator());
@@ -488,7 +480,7 @@ namespace TreNotesM {
                     break;
                 case ViewType.ProgressView:
                     AKey = System.Convert.ToString(AItem.Progress);
-                    AName = System.Convert.ToString(AKey) + "%";
+                    AName = AKey + "%";
                     break;
             }
 
@@ -507,8 +499,7 @@ namespace TreNotesM {
                         AFolder.Category = AItem.Category;
                         break;
                     case ViewType.DueDateView:
-                        DateTime DueDate = AItem.DueDate;
-                        AFolder.DueDate = DueDate;
+                        AFolder.DueDate = AItem.DueDate;
                         break;
                     case ViewType.PriorityView:
                         AFolder.Priority = AItem.Priority;

@@ -30,7 +30,7 @@ namespace TreNotesM
         /// Uses icon 0.
         /// </summary>
         public ViewFolderItem(string ItemName)
-            : base((short)0, ItemType.ViewFolder, ItemName)
+            : base(0, ItemType.ViewFolder, ItemName)
         {
         }
 
