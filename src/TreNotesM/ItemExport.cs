@@ -95,8 +95,7 @@ namespace TreNotesM
                     if (AItem.Progress == 100)
                     {
                         ARes = (StdItem)AItem.Clone();
-                        DateTime CreatedTime = AItem.CreatedTime;
-                        ARes.CreatedTime = CreatedTime;
+                        ARes.CreatedTime = AItem.CreatedTime;
                         RemoveItemLinks(ARes);
                         Parent.Add(ARes);
                         ItemsToDel.Add(AItem);
@@ -111,8 +110,7 @@ namespace TreNotesM
                         if (AItem.Progress != 100)
                             CanDel = false;
                         ARes = (StdItem)AItem.Clone();
-                        DateTime CreatedTime = AItem.CreatedTime;
-                        ARes.CreatedTime = CreatedTime;
+                        ARes.CreatedTime = AItem.CreatedTime;
                         RemoveItemLinks(ARes);
                         Parent.Add(ARes);
                         if (CanDel)
@@ -121,10 +119,7 @@ namespace TreNotesM
                     break;
                 case 2:
                     ARes = (StdItem)AItem.Clone();
-                    {
-                        DateTime CreatedTime = AItem.CreatedTime;
-                        ARes.CreatedTime = CreatedTime;
-                    }
+                    ARes.CreatedTime = AItem.CreatedTime;
                     RemoveItemLinks(ARes);
                     Parent.Add(ARes);
                     ItemsToDel.Add(AItem);
@@ -181,23 +176,19 @@ namespace TreNotesM
             {
                 case 2:
                     AItem = (StdItem)((StdItem)CurSel).Clone();
-                    {
-                        DateTime CreatedTime = ((StdItem)CurSel).CreatedTime;
-                        AItem.CreatedTime = CreatedTime;
-                    }
+                    AItem.CreatedTime = ((StdItem)CurSel).CreatedTime;
                     RemoveItemLinks(AItem);
                     mRoot.Add(AItem);
                     ItemsToDel.Add(CurSel);
                     // The +1 counts the CurSel copy itself, so a leaf gives 1.
-                    iRes = ExportBranch(AItem, (BasicItem)CurSel)+1;
+                    iRes = ExportBranch(AItem, CurSel)+1;
                     break;
                 case 3:
                     foreach (StdItem SItem in mSelItems)
                     {
                         // Selected items keep their links, unlike copies made in the other modes.
                         ANewItem = (StdItem)SItem.Clone();
-                        DateTime CreatedTime = SItem.CreatedTime;
-                        ANewItem.CreatedTime = CreatedTime;
+                        ANewItem.CreatedTime = SItem.CreatedTime;
                         mRoot.Add(ANewItem);
                         ItemsToDel.Add(SItem);
                     }
@@ -220,10 +211,10 @@ namespace TreNotesM
             // queued is removed again after its parent.
             if (mDeleteAfter)
             {
-                foreach (StdItem AItem2 in ItemsToDel)
+                foreach (StdItem ADelItem in ItemsToDel)
                 {
-                    AItem2.Parent.Remove(AItem2);
-                    AItem2.Delete();
+                    ADelItem.Parent.Remove(ADelItem);
+                    ADelItem.Delete();
                 }
             }
 

@@ -81,19 +81,19 @@ namespace TreNotesM
 			StartX = LeftPos + Icon.Size.Width + 2;
 			Icon.Dispose();
 
-			RectangleF DrawPoint = new RectangleF();
+			RectangleF DrawRect = new RectangleF();
 
-			DrawPoint.X = StartX;
-			DrawPoint.Y = TopPos;
+			DrawRect.X = StartX;
+			DrawRect.Y = TopPos;
 
 			// The text box runs from the icon to the right and bottom margins, so long text wraps
 			// instead of running off the page.
-			DrawPoint.Width = e.MarginBounds.Right - StartX;
-			DrawPoint.Height = e.MarginBounds.Bottom - TopPos;
-			g.DrawString(Text, PrFont, Brushes.Black, DrawPoint, DrawFormat);
+			DrawRect.Width = e.MarginBounds.Right - StartX;
+			DrawRect.Height = e.MarginBounds.Bottom - TopPos;
+			g.DrawString(Text, PrFont, Brushes.Black, DrawRect, DrawFormat);
 
 			/// Text indentation
-			SizeF Size = g.MeasureString(Text, PrFont, (int)DrawPoint.Width, DrawFormat);
+			SizeF Size = g.MeasureString(Text, PrFont, (int)DrawRect.Width, DrawFormat);
 			DrawFormat.Dispose();
 			return Size.Height;
 		}
@@ -243,10 +243,10 @@ namespace TreNotesM
 			}
 
 			Font ItemFont = (AStdItem != null && AStdItem.Progress == 100) ? PrStrikeFont : PrFont;
-			RectangleF DrawPoint = new RectangleF(TextLeft, TopPos,
+			RectangleF DrawRect = new RectangleF(TextLeft, TopPos,
 				e.MarginBounds.Right - TextLeft, e.MarginBounds.Bottom - TopPos);
-			g.DrawString(AItem.Name, ItemFont, Brushes.Black, DrawPoint, DrawFormat);
-			SizeF Size = g.MeasureString(AItem.Name, ItemFont, (int)DrawPoint.Width, DrawFormat);
+			g.DrawString(AItem.Name, ItemFont, Brushes.Black, DrawRect, DrawFormat);
+			SizeF Size = g.MeasureString(AItem.Name, ItemFont, (int)DrawRect.Width, DrawFormat);
 
 			NoteLeft = TextLeft;
 			return Math.Max(Height, Size.Height);

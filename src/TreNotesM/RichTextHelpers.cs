@@ -45,22 +45,20 @@ namespace TreNotesM
 		public static int FormatRange(RichTextBox Ctrl, bool CalcOnly,
 			PrintPageEventArgs e, int iStart, int iEnd)
 		{
-			Rectangle MarginBounds = e.MarginBounds;
-
-			Rectangle t = MarginBounds;
+			Rectangle rc = e.MarginBounds;
 
 			// A copy of the margins is passed by ref, so the page's MarginBounds are left
 			// unchanged.
-			return FormatRange(Ctrl, CalcOnly, ref t, e, iStart, iEnd);
+			return FormatRange(Ctrl, CalcOnly, ref rc, e, iStart, iEnd);
 		}
 
 		public static unsafe void EndFormatRange(RichTextBox Ctrl)
 		{
-			IntPtr hdc = Ctrl.Handle;
+			IntPtr hWnd = Ctrl.Handle;
 
 			// Sending EM_FORMATRANGE with a zero lParam frees the formatting data the control
 			// cached during printing.
-			Module.SendMessageW(hdc.ToInt32(),
+			Module.SendMessageW(hWnd.ToInt32(),
 				EM_FORMATRANGE,
 				0,
 				0);

@@ -175,7 +175,7 @@ namespace TreNotesM
 
 
 					// A colour of _NULL leaves the text black.
-					if(SItem.Colour != (int)StdColours._NULL)
+					if(SItem.Colour != StdColours._NULL)
 					{
 						Doc.SelectionColor = Color.FromArgb(StdColours.StdColourValues[SItem.Colour]);
 					}
@@ -346,8 +346,7 @@ namespace TreNotesM
 
 		public bool ToRtf(string Filename, BasicItem Root, ViewType GrpType)
 		{
-			BasicItem NewRoot = TextExport.GenerateView(Root, GrpType);		
-			return ToRtf(Filename, NewRoot);		
+			return ToRtf(Filename, TextExport.GenerateView(Root, GrpType));		
 		}
 
 		public bool ToRtf(string Filename, BasicItem Root)

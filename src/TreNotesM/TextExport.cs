@@ -191,7 +191,7 @@ namespace TreNotesM
                     // The blank line separates one item's block from the next.
                     Writer.WriteLine();
 
-                    if ((((BasicItem)Item).Count > 0) && (!DoBranchNote(Writer, Item, FullName))) return false;
+                    if ((Item.Count > 0) && (!DoBranchNote(Writer, Item, FullName))) return false;
                 }
                 while (En.MoveNext());
             }
@@ -239,7 +239,7 @@ namespace TreNotesM
                     BasicItem AltParent = GetAltParentFolder(Root, Item, GrpType);
                     AltParent.Add(NewItem);
 
-                    if ((((BasicItem)Item).Count > 0) && (bRecursive == true)) ProcessViewBranch(Root, GrpType, Item, bRecursive);
+                    if ((Item.Count > 0) && (bRecursive == true)) ProcessViewBranch(Root, GrpType, Item, bRecursive);
                 }
                 while (En.MoveNext());
             }
@@ -295,7 +295,7 @@ namespace TreNotesM
             {
                 // A new folder takes the grouping values of the first item placed in it, so
                 // sorting by the same key keeps the folders in order.
-                Item = new StdItem((short)0, CateStr);
+                Item = new StdItem(0, CateStr);
                 Root.Add(Item);
 
                 Item.Category = AItem.Category;
@@ -308,8 +308,7 @@ namespace TreNotesM
 
         public bool ExportView(BasicItem Root, ViewType GrpType)
         {
-            BasicItem DefRoot = GenerateView(Root, GrpType);
-            return ExportView(DefRoot);
+            return ExportView(GenerateView(Root, GrpType));
         }
 
         /// <summary>

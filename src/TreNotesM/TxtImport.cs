@@ -85,8 +85,7 @@ namespace TreNotesM
                     // Items get creation times one second apart, starting just after
                     // DateTime.MinValue. This keeps the file order when items are sorted by
                     // creation time.
-                    DateTime Tt = PrevTime.AddSeconds(1);
-                    Item.CreatedTime = Tt;
+                    Item.CreatedTime = PrevTime.AddSeconds(1);
                     PrevTime = Item.CreatedTime;
 
                     if (iLevel == iTabC)

@@ -60,7 +60,7 @@ namespace TreNotesM
                     }
                     else Doc.WriteElementString("NOTE", null);
 
-                    if (((BasicItem)Item).Count > 0)
+                    if (Item.Count > 0)
                     {
                         Doc.WriteStartElement("SUBITEMS");
                         DoBranchXml(Doc, Item);

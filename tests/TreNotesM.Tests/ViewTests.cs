@@ -121,8 +121,8 @@ public class ViewTests
 		}
 		// Equal keys, and the manual order, fall back to the created time.
 		StdItem Early = new StdItem(0, "same") { CreatedTime = T }, Late = new StdItem(0, "same") { CreatedTime = T.AddSeconds(1) };
-		Assert.True(new ItemComparer(0, true).Compare(Late, Early) > 0);
-		Assert.True(new ItemComparer(0, false).Compare(Late, Early) < 0);
+		Assert.True(new ItemComparer((int)SortType.SortName, true).Compare(Late, Early) > 0);
+		Assert.True(new ItemComparer((int)SortType.SortName, false).Compare(Late, Early) < 0);
 		Assert.True(new ItemComparer((int)SortType.SortManual, true).Compare(Y, X) > 0);
 	}
 }
