@@ -178,7 +178,7 @@ namespace TreNotesM
         // Icon is the standard Icon.
         FavIconList.SelectedIndex = FavIconList.Items.FindIcon(BasicItem.DefaultIcon);
 			  // Status is the second status type.
-        StatusCombo.SelectedIndex = 1;
+        StatusCombo.SelectedIndex = (int)ItemStatusType.CheckBox;
 			  // Show Icon is set to yes.
 			  ShowOptions.Value = 0; 
 			  // Italic Option is "No".
@@ -202,8 +202,7 @@ namespace TreNotesM
         {
           // FindStringExact returns -1 when the category is not in the list, and that index leaves
           // the combo with no selection.
-          int iIndex = CategoryCombo.FindStringExact(DefItem.Category);
-          CategoryCombo.SelectedIndex = iIndex;
+          CategoryCombo.SelectedIndex = CategoryCombo.FindStringExact(DefItem.Category);
         }
 
 			  // Colour
@@ -263,14 +262,14 @@ namespace TreNotesM
       if (AttrColour.Checked)
       {
         // ExtraData holds the colour's own id, not its position in the list.
-        AttrObj.Colour = (short)ColourList.Items[ColourList.SelectedIndex].ExtraData;
+        AttrObj.Colour = ColourList.Items[ColourList.SelectedIndex].ExtraData;
       }
 
       if (AttrIcon.Checked)
       {
         // The icon id comes from ExtraData because list positions shift once favourites are placed
         // at the top.
-        AttrObj.Icon = (short)FavIconList.Items[FavIconList.SelectedIndex].ExtraData;
+        AttrObj.Icon = FavIconList.Items[FavIconList.SelectedIndex].ExtraData;
       }
 
       if (AttrStatus.Checked)

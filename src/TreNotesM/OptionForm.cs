@@ -199,15 +199,14 @@ namespace TreNotesM {
 				}
 			}
 			// XML Encoding
-			XmlEncode.Items.AddRange((object[])XmlEncoding.Types);
+			XmlEncode.Items.AddRange(XmlEncoding.Types);
 			// The stored encoding is an index into XmlEncoding.Types, so it must lie from 0 to 6.
 			XmlEncode.SelectedIndex = AppData.AppConf.XmlEncoding;
 			//Printing options
 			PrintAllChild.Checked = AppData.AppConf.PrintingOptions.PrintAllChild;
 			// If the stored font size is not one of the listed sizes, nothing is selected.
-			int CurFont = FontSize.FindStringExact(
+			FontSize.SelectedIndex = FontSize.FindStringExact(
 				AppData.AppConf.PrintingOptions.FontSize.ToString());
-			FontSize.SelectedIndex = CurFont;
 			ShowIcon.Checked = AppData.AppConf.PrintingOptions.ShowIcon; 
 			IncLinks.Checked = AppData.AppConf.PrintingOptions.IncludeLinks; 
 			IncNotes.Checked = AppData.AppConf.PrintingOptions.IncludeNotes; 
@@ -274,12 +273,12 @@ namespace TreNotesM {
 			AppData.AppConf.UseNormFont = AttrUseNormFont.Checked;
             // ExtraData carries the colour number. This reads the selected entry, so a selection
             // must exist.
-            AppData.AppConf.ProgressColour = (short)ColourList.Items[ColourList.SelectedIndex].ExtraData;
+            AppData.AppConf.ProgressColour = ColourList.Items[ColourList.SelectedIndex].ExtraData;
 			// Other prefs
 			AppData.AppConf.AutoSave = AutoSave.Checked;
 			AppData.AppConf.XmlEncoding = (short)XmlEncode.SelectedIndex;
 			AppData.AppConf.SingleInstance = AllowOnlyOne.Checked;
-            AppData.AppConf.ImportDefaultIcon = (short)FavIconList.Items[FavIconList.SelectedIndex].ExtraData;
+            AppData.AppConf.ImportDefaultIcon = FavIconList.Items[FavIconList.SelectedIndex].ExtraData;
             AppData.AppConf.ImportDefaultNoteType = (short)DefImportNoteType.SelectedIndex;
 			AppData.AppConf.UseGrayColour = AttrGrayColour.Checked;
 			AppData.AppConf.FindCaseInsensitive = DefFindCase.Checked;

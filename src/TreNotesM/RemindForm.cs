@@ -32,28 +32,28 @@ namespace TreNotesM
 																					 this.DueCol});
 			this.ItemList.FullRowSelect = true;
 			this.ItemList.HideSelection = false;
-			this.ItemList.Location = new  System.Drawing.Point ((System.Int32)8, (System.Int32)8);
+			this.ItemList.Location = new  System.Drawing.Point (8, 8);
 			this.ItemList.Name = "ItemList";
-			this.ItemList.Size = new  System.Drawing.Size ((System.Int32)400, (System.Int32)208);
+			this.ItemList.Size = new  System.Drawing.Size (400, 208);
 			this.ItemList.SmallImageList = this.ListIm;
-			this.ItemList.TabIndex = ((System.Int32)(0));
+			this.ItemList.TabIndex = 0;
 			this.ItemList.View = System.Windows.Forms.View.Details;
 			this.ItemList.Click +=  new System.EventHandler (this.ItemList_Click);
 			// 
 			// ItemCol
 			// 
 			this.ItemCol.Text = "Item";
-			this.ItemCol.Width = ((System.Int32)(250));
+			this.ItemCol.Width = 250;
 			// 
 			// DueCol
 			// 
 			this.DueCol.Text = "Due in";
-			this.DueCol.Width = ((System.Int32)(130));
+			this.DueCol.Width = 130;
 			// 
 			// ListIm
 			// 
 			this.ListIm.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
-			this.ListIm.ImageSize = new  System.Drawing.Size ((System.Int32)16, (System.Int32)16);
+			this.ListIm.ImageSize = new  System.Drawing.Size (16, 16);
 			this.ListIm.TransparentColor =  System.Drawing.Color.Transparent;
 			// 
 			// SetAllBtn
@@ -61,10 +61,10 @@ namespace TreNotesM
 			this.SetAllBtn.Anchor =  ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.SetAllBtn.DialogResult =  System.Windows.Forms.DialogResult.Cancel;
 			this.SetAllBtn.HotTracking = true;
-			this.SetAllBtn.Location = new  System.Drawing.Point ((System.Int32)308, (System.Int32)224);
+			this.SetAllBtn.Location = new  System.Drawing.Point (308, 224);
 			this.SetAllBtn.Name = "SetAllBtn";
-			this.SetAllBtn.Size = new  System.Drawing.Size ((System.Int32)100, (System.Int32)24);
-			this.SetAllBtn.TabIndex = ((System.Int32)(1));
+			this.SetAllBtn.Size = new  System.Drawing.Size (100, 24);
+			this.SetAllBtn.TabIndex = 1;
 			this.SetAllBtn.Text = "Dismiss &All";
 			this.SetAllBtn.Click +=  new System.EventHandler (this.SetAllBtn_Click);
 			// 
@@ -73,28 +73,28 @@ namespace TreNotesM
 			this.OpenBtn.Anchor =  ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.OpenBtn.Enabled = false;
 			this.OpenBtn.HotTracking = true;
-			this.OpenBtn.Location = new  System.Drawing.Point ((System.Int32)8, (System.Int32)224);
+			this.OpenBtn.Location = new  System.Drawing.Point (8, 224);
 			this.OpenBtn.Name = "OpenBtn";
-			this.OpenBtn.Size = new  System.Drawing.Size ((System.Int32)100, (System.Int32)24);
-			this.OpenBtn.TabIndex = ((System.Int32)(2));
+			this.OpenBtn.Size = new  System.Drawing.Size (100, 24);
+			this.OpenBtn.TabIndex = 2;
 			this.OpenBtn.Text = "&Open";
 			this.OpenBtn.Click +=  new System.EventHandler (this.OpenBtn_Click);
 			// 
 			// CheckTimer
 			// 
-			this.CheckTimer.Interval = ((System.Int32)(60000));
+			this.CheckTimer.Interval = 60000;
 			this.CheckTimer.Tick +=  new System.EventHandler (this.CheckTimer_Tick);
 			// 
 			// RemindForm
 			// 
 			this.AcceptButton =  this.SetAllBtn;
-			this.AutoScaleBaseSize =  new  System.Drawing.Size ((System.Int32)5, (System.Int32)14);
+			this.AutoScaleBaseSize =  new  System.Drawing.Size (5, 14);
 			this.CancelButton =  this.SetAllBtn;
-			this.ClientSize =  new  System.Drawing.Size ((System.Int32)420, (System.Int32)256);
+			this.ClientSize =  new  System.Drawing.Size (420, 256);
 			this.Controls.Add(this.OpenBtn);
 			this.Controls.Add(this.SetAllBtn);
 			this.Controls.Add(this.ItemList);
-			this.Font =  new System.Drawing.Font ("Tahoma", (System.Single)8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Font =  new System.Drawing.Font ("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.FormBorderStyle =  System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject ("$this.Icon")));
 			this.MaximizeBox = false;
@@ -131,7 +131,7 @@ namespace TreNotesM
 		public RemindForm(CommonData ComData) : base()
 		{
 			AppData = ComData;
-			er = null;
+			mReminderOpen = null;
 			// Required for Win Form Designer support
 			InitializeComponent();
 		}
@@ -147,11 +147,8 @@ namespace TreNotesM
 
 		public void LoadEvents(DateTime RemindTime, ArrayList ListEvents)
 		{
-			StdItem TheItem;
-			
-			foreach (StdItem TheItem_L in ListEvents)
+			foreach (StdItem TheItem in ListEvents)
 			{
-				TheItem = TheItem_L;
 				if (TheItem.ShowIcon)
 				{
 					ListIm.Images.Add(AppData.Icons.GetSmallIcon(Convert.ToString(TheItem.Icon), false));
@@ -163,8 +160,7 @@ namespace TreNotesM
 				// The row's image index is the icon added just above, so each row gets its own
 				// list entry.
 				ListViewItem LI = new ListViewItem(TheItem.Name, ListIm.Images.Count - 1);
-				string DueStr = CalcTimes(RemindTime, TheItem);
-				LI.SubItems.Add(DueStr);
+				LI.SubItems.Add(CalcTimes(RemindTime, TheItem));
 				LI.Tag = TheItem;
 				ItemList.Items.Add(LI);
 			}
@@ -248,15 +244,13 @@ namespace TreNotesM
 		/// </summary>
 		private void CheckTimer_Tick(object sender, EventArgs e)
 		{
-			string DueStr;
 			StdItem TheItem;
 			DateTime CurTime = DateTime.Now;
 			
 			foreach (ListViewItem LI in ItemList.Items)
 			{
 				TheItem = (StdItem)LI.Tag;
-				DueStr = CalcTimes(CurTime, TheItem);
-				LI.SubItems[1].Text = DueStr;
+				LI.SubItems[1].Text = CalcTimes(CurTime, TheItem);
 			}	
 		}
 		
@@ -280,23 +274,23 @@ namespace TreNotesM
 		// Events from child to parent form, passing Item
 		public delegate void ReminderOpenEventHandler(object sender, ReminderOpenEventArgs e);
 
-		ReminderOpenEventHandler er;
+		ReminderOpenEventHandler mReminderOpen;
 
 		public event ReminderOpenEventHandler ReminderOpen
 		{
 			// Synchronized locks on this form, so adding and removing handlers cannot interleave.
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add {er = (ReminderOpenEventHandler)System.Delegate.Combine (er, value);}
+			add {mReminderOpen = (ReminderOpenEventHandler)System.Delegate.Combine (mReminderOpen, value);}
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove {er = (ReminderOpenEventHandler)System.Delegate.Remove (er, value);}
+			remove {mReminderOpen = (ReminderOpenEventHandler)System.Delegate.Remove (mReminderOpen, value);}
 		}
 
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_ReminderOpen(object i1, ReminderOpenEventArgs i2)
+		protected void raise_ReminderOpen(object sender, ReminderOpenEventArgs e)
 		{
-			if (er != null)
-		    	er(i1, i2);
+			if (mReminderOpen != null)
+		    	mReminderOpen(sender, e);
 		}
 
 	}

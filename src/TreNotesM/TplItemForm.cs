@@ -90,14 +90,13 @@ namespace TreNotesM {
 			Template.StatusType = (short)this.TypeBox.SelectedIndex;
 			Template.AutoStatus = this.AutoBox.Checked;
 			Template.Progress = Convert.ToInt16(PercentBox.Value);
-            Template.Icon = (short)FavIconList.Items[FavIconList.SelectedIndex].ExtraData;
-            Template.Colour = (short)ColourList.Items[ColourList.SelectedIndex].ExtraData;
+            Template.Icon = FavIconList.Items[FavIconList.SelectedIndex].ExtraData;
+            Template.Colour = ColourList.Items[ColourList.SelectedIndex].ExtraData;
 			// DateTime.MinValue stands for no due date, and the load code reads it back the same
 			// way.
 			if (this.TaskDateBox.Checked)
 			{
-				DateTime TaskDateVal = TaskDateBox.Value;
-				Template.DueDate = TaskDateVal;
+				Template.DueDate = TaskDateBox.Value;
 			}
 			else
 				Template.DueDate = DateTime.MinValue;
@@ -115,8 +114,6 @@ namespace TreNotesM {
 			this.PercentBox.MinValue = 0;
 			this.PercentBox.MaxValue = 100;
 			this.PercentBox.Value = 0;
-
-			DateTime TaskDateVal;
 
 			// Initialize all the boxes
 			// Show the date &time format
@@ -159,19 +156,15 @@ namespace TreNotesM {
 			// Checking DoneBox sets the percentage to 100 through its handler, so the stored
 			// progress is written after it and wins.
 			DoneBox.Checked = (Template.Progress == 100);
-			short Val = Template.Progress;
-			PercentBox.Value = Val;
-			FavIconList.SelectedIndex = FavIconList.Items.FindIcon((short)Template.Icon);
-			int Index = FavIconList.SelectedIndex;
+			PercentBox.Value = Template.Progress;
+			FavIconList.SelectedIndex = FavIconList.Items.FindIcon(Template.Icon);
 			// IconBox.Tag keeps the last valid icon index so that a selection of -1 can be undone.
-			IconBox.Tag = Index;
-			ColourList.SelectedIndex = ColourList.Items.FindIcon((short)Template.Colour);
-			TaskDateVal = Template.DueDate;
-			TaskDateBox.Checked = TaskDateVal != DateTime.MinValue;
+			IconBox.Tag = FavIconList.SelectedIndex;
+			ColourList.SelectedIndex = ColourList.Items.FindIcon(Template.Colour);
+			TaskDateBox.Checked = Template.DueDate != DateTime.MinValue;
 			if (TaskDateBox.Checked)
 			{
-				DateTime dt = (DateTime)Template.DueDate;
-				TaskDateBox.Value = dt;
+				TaskDateBox.Value = Template.DueDate;
 			}
 			this.TaskTimeBox.Text = Template.TaskTime;
 			TimeTypeBox.SelectedIndex = Template.TimeType;
@@ -183,7 +176,7 @@ namespace TreNotesM {
 		{
 			// Progress is editable only when the status is not index 1 and automatic status is
 			// off. AutoBox_CheckedChanged applies the same rule, so keep the two in step.
-			PercentBox.Enabled = (TypeBox.SelectedIndex != 1 && !AutoBox.Checked);
+			PercentBox.Enabled = (TypeBox.SelectedIndex != (int)ItemStatusType.CheckBox && !AutoBox.Checked);
 		}
 
 		private void DoneBox_CheckedChanged(object sender, EventArgs e)
@@ -199,7 +192,7 @@ namespace TreNotesM {
 		private void AutoBox_CheckedChanged(object sender, EventArgs e)
 		{
 			DoneBox.Enabled = !AutoBox.Checked;
-			PercentBox.Enabled = (!AutoBox.Checked && TypeBox.SelectedIndex != 1);
+			PercentBox.Enabled = (!AutoBox.Checked && TypeBox.SelectedIndex != (int)ItemStatusType.CheckBox);
 		}
 
 		private void IconUpBtn_Click(object sender, EventArgs e)
@@ -231,8 +224,7 @@ namespace TreNotesM {
 			{
 				IconBox.Appearance.Image = AppData.Icons.GetSmallIcon(
 					Convert.ToString(FavIconList.Items[FavIconList.SelectedIndex].ExtraData), false);
-				int Index = FavIconList.SelectedIndex;
-				IconBox.Tag = Index;
+				IconBox.Tag = FavIconList.SelectedIndex;
 			}
 			else
 				FavIconList.SelectedIndex = Convert.ToInt32(IconBox.Tag);
