@@ -11,7 +11,7 @@ namespace TreNotesM
 {
 	/// <summary>
 	/// The main window: the item tree of the open notes file beside the selected item's note,
-	/// with the menus that reach every job.
+	/// with its menus.
 	/// </summary>
 	internal partial class MainForm : System.Windows.Forms.Form, IMessageFilter
 	{
